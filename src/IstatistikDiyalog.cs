@@ -1,0 +1,200 @@
+/// <summary>
+/// NesneKimligi decides what role each instance plays. It can be a stats button, a stats close
+/// button, a buy button, a cancel button or a shop trigger, and each role uses its own set of
+/// inspector fields.
+/// </summary>
+[System.Serializable]
+public class IstatistikDiyalog : UnityEngine.MonoBehaviour
+{
+	public string NesneKimligi;
+
+	public UnityEngine.GUITexture de;
+
+	public UnityEngine.GUITexture IstatistikKapat;
+
+	public UnityEngine.GUIText IstatistikBaslik;
+
+	public UnityEngine.GUIText IstatistikKumanya;
+
+	public UnityEngine.GUIText IstatistikYolcu;
+
+	public UnityEngine.GUIText IstatistikBenzin;
+
+	public UnityEngine.GUITexture MarketDialog;
+
+	public UnityEngine.GUIText MarketBaslik;
+
+	public UnityEngine.GUIText MarketMevcutSayi;
+
+	public UnityEngine.GUIText MarketGerekliSayi;
+
+	public UnityEngine.GUIText MarketToplamFiyat;
+
+	public UnityEngine.GUIText MarketYes;
+
+	public UnityEngine.GUIText MarketNo;
+
+	public UnityEngine.GameObject SesObjesi;
+
+	public UnityEngine.GameObject KontakAnahtari;
+
+	public UnityEngine.AudioClip KasaSesi;
+
+	public UnityEngine.GameObject AlisverisYeri;
+
+	public IstatistikDiyalog()
+	{
+		// "YOK" matches no branch, so an instance whose id is never set ignores clicks and
+		// triggers.
+		NesneKimligi = "YOK";
+	}
+
+	/// <summary>
+	/// Unity runs OnMouseDown as a coroutine when it returns IEnumerator. That lets the purchase
+	/// branch wait before destroying the shop.
+	/// </summary>
+	public virtual System.Collections.IEnumerator OnMouseDown()
+	{
+		string s = NesneKimligi;
+		if (s == "IstatistikButonu")
+		{
+			((UnityEngine.Behaviour)de).enabled = true;
+			((UnityEngine.Behaviour)IstatistikKapat).enabled = true;
+			((UnityEngine.Behaviour)IstatistikBaslik).enabled = true;
+			((UnityEngine.Behaviour)IstatistikKumanya).enabled = true;
+			((UnityEngine.Behaviour)IstatistikYolcu).enabled = true;
+			((UnityEngine.Behaviour)IstatistikBenzin).enabled = true;
+			// The capacities 250 service items, 54 passengers and 200 litres are fixed in the
+			// text. The live values are appended after them.
+			if (AnaMenu.WLanguage == "English")
+			{
+				IstatistikBaslik.text = "Bus Status";
+				IstatistikKumanya.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("250/", AnaMenu.IkramSayisi), " Service Materials");
+				IstatistikYolcu.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Total: 54/", AnaMenu.YolcuSayisi), " Passengers");
+				IstatistikBenzin.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Total Fuel : 200/", UnityEngine.Mathf.Round(AnaMenu.ToplamBenzinMiktari)), " Liters");
+			}
+			else
+			{
+				IstatistikBaslik.text = "Otobus Bilgisi";
+				IstatistikKumanya.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("250/", AnaMenu.IkramSayisi), " Yiyecek+Icecek");
+				IstatistikYolcu.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Toplam: 54/", AnaMenu.YolcuSayisi), " Yolcu");
+				IstatistikBenzin.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Toplam Yakit : 200/", UnityEngine.Mathf.Round(AnaMenu.ToplamBenzinMiktari)), " Litre");
+			}
+		}
+		else if (s == "IstatistikKapat")
+		{
+			((UnityEngine.Behaviour)de).enabled = false;
+			((UnityEngine.Behaviour)IstatistikKapat).enabled = false;
+			((UnityEngine.Behaviour)IstatistikBaslik).enabled = false;
+			((UnityEngine.Behaviour)IstatistikKumanya).enabled = false;
+			((UnityEngine.Behaviour)IstatistikYolcu).enabled = false;
+			((UnityEngine.Behaviour)IstatistikBenzin).enabled = false;
+		}
+		else if (s == "MarketSatinAl")
+		{
+			// Restocking always fills up to 250 at 1 TL per item. For example, at 180 items the
+			// cost is num = 70, so 70 is taken from ToplamPara and the count becomes 250.
+			if (AnaMenu.IkramSayisi < 250)
+			{
+				int num = 250 - AnaMenu.IkramSayisi;
+				AnaMenu.IkramSayisi = 250;
+				// Both the stock count and the money are written to PlayerPrefs right away, so the
+				// purchase survives a restart.
+				UnityEngine.PlayerPrefs.SetInt("AnadoluBusSimulatorIkramSayisi", AnaMenu.IkramSayisi);
+				AnaMenu.ToplamPara -= num;
+				UnityEngine.PlayerPrefs.SetInt("AnadoluBusSimulatorPara", AnaMenu.ToplamPara);
+				((UnityEngine.Behaviour)MarketDialog).enabled = false;
+				((UnityEngine.Behaviour)MarketBaslik).enabled = false;
+				((UnityEngine.Behaviour)MarketMevcutSayi).enabled = false;
+				((UnityEngine.Behaviour)MarketGerekliSayi).enabled = false;
+				((UnityEngine.Behaviour)MarketToplamFiyat).enabled = false;
+				((UnityEngine.Behaviour)MarketYes).enabled = false;
+				((UnityEngine.Behaviour)MarketNo).enabled = false;
+				SesObjesi.audio.PlayOneShot(KasaSesi);
+				// Waiting one second lets the till sound start before AlisverisYeri is destroyed.
+				// After that the shop cannot be used again in this scene.
+				UnityEngine.WaitForSeconds waitForSeconds = new UnityEngine.WaitForSeconds(1f);
+				yield return waitForSeconds;
+				UnityEngine.Object.Destroy(AlisverisYeri);
+			}
+			else
+			{
+				// When stock is already at 250 or more, nothing is charged. A message and an icon
+				// are shown through KontakAnahtari instead, and the dialog is closed.
+				if (AnaMenu.WLanguage == "English")
+				{
+					KontakAnahtari.SendMessage("MesajVer", "Information:\nYou already have enough service material.");
+					KontakAnahtari.SendMessage("SimgeGoster", "Bilgi");
+				}
+				else
+				{
+					KontakAnahtari.SendMessage("MesajVer", "Hata:\nZaten yeterli servis yiyecek ve iceceginiz var.");
+					KontakAnahtari.SendMessage("SimgeGoster", "Bilgi");
+				}
+				((UnityEngine.Behaviour)MarketDialog).enabled = false;
+				((UnityEngine.Behaviour)MarketBaslik).enabled = false;
+				((UnityEngine.Behaviour)MarketMevcutSayi).enabled = false;
+				((UnityEngine.Behaviour)MarketGerekliSayi).enabled = false;
+				((UnityEngine.Behaviour)MarketToplamFiyat).enabled = false;
+				((UnityEngine.Behaviour)MarketYes).enabled = false;
+				((UnityEngine.Behaviour)MarketNo).enabled = false;
+			}
+		}
+		else if (s == "MarketIptal")
+		{
+			((UnityEngine.Behaviour)MarketDialog).enabled = false;
+			((UnityEngine.Behaviour)MarketBaslik).enabled = false;
+			((UnityEngine.Behaviour)MarketMevcutSayi).enabled = false;
+			((UnityEngine.Behaviour)MarketGerekliSayi).enabled = false;
+			((UnityEngine.Behaviour)MarketToplamFiyat).enabled = false;
+			((UnityEngine.Behaviour)MarketYes).enabled = false;
+			((UnityEngine.Behaviour)MarketNo).enabled = false;
+		}
+	}
+
+	public virtual void OnTriggerEnter(UnityEngine.Collider Nesne)
+	{
+		// Any collider that enters the trigger opens the dialog. Only the object's own id is
+		// checked, not what entered.
+		if (NesneKimligi == "MarketSepeti")
+		{
+			((UnityEngine.Behaviour)MarketDialog).enabled = true;
+			((UnityEngine.Behaviour)MarketBaslik).enabled = true;
+			((UnityEngine.Behaviour)MarketMevcutSayi).enabled = true;
+			((UnityEngine.Behaviour)MarketGerekliSayi).enabled = true;
+			((UnityEngine.Behaviour)MarketToplamFiyat).enabled = true;
+			((UnityEngine.Behaviour)MarketYes).enabled = true;
+			((UnityEngine.Behaviour)MarketNo).enabled = true;
+			// Needed items and price use the same number because each item costs 1 TL. For
+			// example, 250 − 180 = 70 items for 70 TL. If stock is above 250, this number is
+			// negative and is shown as it is.
+			int num = 250 - AnaMenu.IkramSayisi;
+			if (AnaMenu.WLanguage == "English")
+			{
+				MarketBaslik.text = "Service Items Shopping";
+				MarketMevcutSayi.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Available Items: 250/", AnaMenu.IkramSayisi), " Piece");
+				MarketGerekliSayi.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Required Items: ", num), " Piece");
+				MarketToplamFiyat.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Total Price: ", num), " TL");
+				MarketYes.text = "Buy";
+				MarketNo.text = "Cancel";
+			}
+			else
+			{
+				MarketBaslik.text = "Ikram Malzemesi Alimi";
+				MarketMevcutSayi.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Toplam: 250/", AnaMenu.IkramSayisi), " Adet");
+				MarketGerekliSayi.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Gerekli Olan: ", num), " Adet");
+				MarketToplamFiyat.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Toplam Fiyat: ", num), " TL");
+				MarketYes.text = "Satin Al";
+				MarketNo.text = "Iptal";
+			}
+		}
+	}
+
+	public virtual void OnTriggerExit(UnityEngine.Collider Nesne)
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}
