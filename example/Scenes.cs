@@ -6,10 +6,10 @@ using UnityEngine;
 /// </summary>
 public static class Scenes
 {
-    static T Gui<T>(string name, float x, float y, float width = 160, float height = 60) where T : GUIElement, new()
+    static T Gui<T>(string name, float x, float y, float width = 160, float height = 60, float z = 0) where T : GUIElement, new()
     {
         var e = new GameObject(name).AddComponent<T>();
-        e.transform.position = new Vector3(x, y, 0);
+        e.transform.position = new Vector3(x, y, z);
         e.pixelInset = new Rect(-width / 2, -height / 2, width, height);
         return e;
     }
@@ -31,8 +31,8 @@ public static class Scenes
         GUITexture copyWarning = Gui<GUITexture>("KopyaUyari", 0.5f, 0.1f);
         copyWarning.enabled = false;
         GUITexture exitMenu = Gui<GUITexture>("ExitMenu", 0.5f, 0.5f, 600, 300);
-        GUITexture exitYes = Gui<GUITexture>("BnExitYes", 0.4f, 0.45f);
-        GUITexture exitNo = Gui<GUITexture>("BnExitNo", 0.6f, 0.45f);
+        GUITexture exitYes = Gui<GUITexture>("BnExitYes", 0.4f, 0.45f, z: 1);
+        GUITexture exitNo = Gui<GUITexture>("BnExitNo", 0.6f, 0.45f, z: 1);
         exitMenu.enabled = exitYes.enabled = exitNo.enabled = false;
 
         AnaMenu Menu(GameObject g, string id)
@@ -71,7 +71,7 @@ public static class Scenes
         for (int i = 0; i < 4; i++)
         {
             float y = 0.8f - 0.18f * i;
-            cursors[i] = Gui<GUITexture>("Cursor" + (i + 1), 0.5f, y, 1600, 150);
+            cursors[i] = Gui<GUITexture>("Cursor" + (i + 1), 0.5f, y, 1600, 150, 1);
             for (int p = 0; p < parts.Length; p++)
             {
                 string name = parts[p] + (i + 1);

@@ -47,6 +47,41 @@ public abstract class GameTest : IDisposable
         return e;
     }
 
+    readonly Dictionary<string, object> parts = new Dictionary<string, object>();
+
+    /// <summary>One shared object per name, as a scene holds it: a GUI element, texture, clip, material or light.</summary>
+    protected T Part<T>(string name) where T : class
+    {
+        if (parts.TryGetValue(name, out object o)) return (T)o;
+        object made = typeof(T) == typeof(Texture2D) ? new Texture2D { name = name }
+            : typeof(T) == typeof(AudioClip) ? new AudioClip { name = name }
+            : typeof(T) == typeof(Material) ? new Material { name = name }
+            : typeof(T) == typeof(GameObject) ? Go(name)
+            : (object)Go(name).AddComponent(typeof(T));
+        parts[name] = made;
+        return (T)made;
+    }
+
+    /// <summary>Sets every unset field of a script that holds a GUI element, texture, clip, material or light to the part of that name.</summary>
+    protected T Fill<T>(T script) where T : MonoBehaviour
+    {
+        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public))
+            if (f.GetValue(script) == null && (typeof(Behaviour).IsAssignableFrom(f.FieldType) || f.FieldType == typeof(Texture2D) || f.FieldType == typeof(AudioClip) || f.FieldType == typeof(Material)))
+                f.SetValue(script, typeof(GameTest).GetMethod(nameof(Part), BindingFlags.Instance | BindingFlags.NonPublic).MakeGenericMethod(f.FieldType).Invoke(this, new object[] { f.Name }));
+        return script;
+    }
+
+    /// <summary>A clickable button: a GUI texture at a viewport point carrying the script with its id.</summary>
+    protected T Button<T>(string id, float x, float y, Action<T> wire = null) where T : MonoBehaviour, new()
+    {
+        var s = Fill(Gui<GUITexture>(id, x, y).gameObject.AddComponent<T>());
+        s.GetType().GetField(s is AnaMenu ? "NesneAdi" : "NesneKimligi")?.SetValue(s, id);
+        wire?.Invoke(s);
+        return s;
+    }
+
+    protected static void ClickNamed(string name) => Click(GameObject.Find(name).GetComponent<GUIElement>());
+
     protected static Vector2 Centre(GUIElement e) =>
         new Vector2(e.transform.position.x * Screen.width, e.transform.position.y * Screen.height);
 

@@ -32,7 +32,7 @@ namespace UnityEngine
         /// <summary>Host: empties the scene and every engine setting, as a fresh start of the program.</summary>
         public static void Reset(string playerPrefsFile)
         {
-            objects.Clear(); destroyQueue.Clear(); invokes.Clear(); routines.Clear(); scenes.Clear(); touching.Clear(); Errors.Clear();
+            objects.Clear(); toAwaken.Clear(); destroyQueue.Clear(); invokes.Clear(); routines.Clear(); scenes.Clear(); touching.Clear(); Errors.Clear();
             levelToLoad = null; fixedTime = 0; frameCount = 0; InScene = true;
             Time.Reset(); Input.Reset(); Screen.Reset(); Application.Reset(); RenderSettings.Reset(); QualitySettings.Reset();
             PlayerPrefs.Open(playerPrefsFile);
@@ -57,6 +57,7 @@ namespace UnityEngine
         {
             frameCount++;
             Time.Advance(deltaTime);
+            AwakenAdded();
             foreach (MonoBehaviour b in Scripts()) if (!b.started && b.enabled) { b.started = true; Call(b, "Start", null, false); }
             fixedTime += Time.deltaTime;
             while (fixedTime >= FixedStep - 1e-6f)
@@ -89,9 +90,23 @@ namespace UnityEngine
         static List<MonoBehaviour> Scripts() =>
             objects.Where(g => !g.destroyed).SelectMany(g => g.components).OfType<MonoBehaviour>().Where(b => !b.destroyed).ToList();
 
-        internal static void Awaken(Component c)
+        static readonly List<MonoBehaviour> toAwaken = new List<MonoBehaviour>();
+
+        /// <summary>A script that the host adds wakes once its scene is built (its fields set), as when a scene loads.</summary>
+        internal static void Awaken(Component c, bool deferred = false)
         {
-            if (c is MonoBehaviour b && c.gameObject.inScene) Call(b, "Awake", null, false);
+            if (!(c is MonoBehaviour b) || !c.gameObject.inScene) return;
+            if (deferred) toAwaken.Add(b); else Call(b, "Awake", null, false);
+        }
+
+        static void AwakenAdded()
+        {
+            while (toAwaken.Count > 0)
+            {
+                MonoBehaviour b = toAwaken[0];
+                toAwaken.RemoveAt(0);
+                if (!b.destroyed) Call(b, "Awake", null, false);
+            }
         }
 
         static void EndOfFrame()
@@ -112,6 +127,7 @@ namespace UnityEngine
                 foreach (GameObject g in objects.ToList()) if (g.transform.parent == null && !g.transform.root.gameObject.keepOnLoad) Remove(g);
                 Application.loadedLevel = level;
                 if (scenes.TryGetValue(level, out Action build)) build();
+                AwakenAdded();
                 foreach (MonoBehaviour b in Scripts()) Call(b, "OnLevelWasLoaded", level, true);
             }
         }

@@ -91,14 +91,14 @@ namespace UnityEngine
 
         public GameObject gameObject => this;
 
-        /// <summary>Host: adds a component; a script wakes at once (Awake), as when a scene loads.</summary>
+        /// <summary>Host: adds a component; a script wakes (Awake) when the scene is built: before the next frame.</summary>
         public T AddComponent<T>() where T : Component, new() => (T)AddComponent(typeof(T));
         public Component AddComponent(Type type)
         {
             var c = (Component)Activator.CreateInstance(type);
             c.Reset(this);
             components.Add(c);
-            Engine.Awaken(c);
+            Engine.Awaken(c, true);
             return c;
         }
 
