@@ -74,7 +74,10 @@ public abstract class GameTest : IDisposable
     /// <summary>A clickable button: a GUI texture at a viewport point carrying the script with its id.</summary>
     protected T Button<T>(string id, float x, float y, Action<T> wire = null) where T : MonoBehaviour, new()
     {
-        var s = Fill(Gui<GUITexture>(id, x, y).gameObject.AddComponent<T>());
+        GUIElement e = parts.TryGetValue(id, out object part) && part is GUIElement g ? g : Gui<GUITexture>(id, x, y);
+        e.transform.position = new Vector3(x, y, 0);
+        e.pixelInset = new Rect(-50, -50, 100, 100);
+        var s = Fill(e.gameObject.AddComponent<T>());
         s.GetType().GetField(s is AnaMenu ? "NesneAdi" : "NesneKimligi")?.SetValue(s, id);
         wire?.Invoke(s);
         return s;
