@@ -37,6 +37,18 @@ public abstract class GameTest : IDisposable
         return g;
     }
 
+    /// <summary>An asset to copy with Instantiate: not in the scene.</summary>
+    protected static GameObject Prefab(string name) => Engine.Prefab(name, null);
+
+    protected static GameObject[] Prefabs(object script, params string[] fields) =>
+        fields.Select(f => { var p = Prefab(f); script.GetType().GetField(f).SetValue(script, p); return p; }).ToArray();
+
+    /// <summary>The names of the copies placed under a spawner.</summary>
+    protected static string[] Spawned(Component spawner) =>
+        Enumerable.Range(0, spawner.transform.childCount).Select(i => spawner.transform.GetChild(i).name).ToArray();
+
+    protected static bool Gone(Component c) => !Engine.SceneObjects.Contains(c.gameObject);
+
     protected static T Add<T>(GameObject g) where T : Component, new() => g.AddComponent<T>();
 
     /// <summary>A GUI element at a viewport point, 100x100 pixels centred on it.</summary>

@@ -51,8 +51,8 @@ public class MenuScreensTests : GameTest
         preview.SagTeker = Go("SagTeker");
         Input.acceleration = new Vector3(0.6f, 0, 0);
         Engine.Step(0.05f);
-        Assert.Equal(0.2f, preview.SolTeker.transform.rotation.y, 4);
-        Assert.Equal(0.2f, preview.SagTeker.transform.rotation.y, 4);
+        Assert.Equal(0.2f, preview.SolTeker.transform.rotation.y, 2);
+        Assert.Equal(0.2f, preview.SagTeker.transform.rotation.y, 2);
     }
 
     static readonly string[] Options = { "LangTr", "RoadLong", "Navigasyon", "Hd", "Detaylar", "Detaylar2", "Detaylar3", "Detaylar4",

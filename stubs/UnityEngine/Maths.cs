@@ -70,6 +70,12 @@ namespace UnityEngine
             set { this = Euler(value); }
         }
 
+        internal static Quaternion Normalize(Quaternion q)
+        {
+            float m = (float)Math.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
+            return m < 1e-9f ? identity : new Quaternion(q.x / m, q.y / m, q.z / m, q.w / m);
+        }
+
         public static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
 
         public static Quaternion LookRotation(Vector3 forward, Vector3 up)

@@ -166,7 +166,7 @@ namespace UnityEngine
         Vector3? localEuler;
 
         public Vector3 localPosition { get => localPos; set => localPos = value; }
-        public Quaternion localRotation { get => localRot; set { localRot = value; localEuler = null; } }
+        public Quaternion localRotation { get => localRot; set { localRot = Quaternion.Normalize(value); localEuler = null; } }
         public Vector3 localEulerAngles
         {
             get => localEuler ?? localRot.eulerAngles;
