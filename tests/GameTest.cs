@@ -86,7 +86,7 @@ public abstract class GameTest : IDisposable
     /// <summary>A clickable button: a GUI texture at a viewport point carrying the script with its id.</summary>
     protected T Button<T>(string id, float x, float y, Action<T> wire = null) where T : MonoBehaviour, new()
     {
-        GUIElement e = parts.TryGetValue(id, out object part) && part is GUIElement g ? g : Gui<GUITexture>(id, x, y);
+        GUIElement e = parts.TryGetValue(id, out object part) && part is GUIElement g ? g : (GUIElement)(parts[id] = Gui<GUITexture>(id, x, y));
         e.transform.position = new Vector3(x, y, 0);
         e.pixelInset = new Rect(-50, -50, 100, 100);
         var s = Fill(e.gameObject.AddComponent<T>());

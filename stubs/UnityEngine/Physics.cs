@@ -33,12 +33,12 @@ namespace UnityEngine
             public bool Overlaps(Box o) => min.x <= o.max.x && max.x >= o.min.x && min.y <= o.max.y && max.y >= o.min.y && min.z <= o.max.z && max.z >= o.min.z;
         }
 
-        /// <summary>Distance along the ray to this box, or null when the ray misses it.</summary>
+        /// <summary>Distance along the ray to this box, or null when the ray misses it or starts inside it.</summary>
         internal float? Intersect(Ray ray)
         {
             Quaternion inv = Quaternion.Inverse(transform.rotation);
             Vector3 o = inv * (ray.origin - transform.position) - center, d = inv * ray.direction;
-            float tMin = 0, tMax = float.MaxValue;
+            float tMin = float.NegativeInfinity, tMax = float.PositiveInfinity;
             float[] oo = { o.x, o.y, o.z }, dd = { d.x, d.y, d.z }, half = { size.x / 2, size.y / 2, size.z / 2 };
             for (int a = 0; a < 3; a++)
             {
@@ -46,9 +46,8 @@ namespace UnityEngine
                 float t1 = (-half[a] - oo[a]) / dd[a], t2 = (half[a] - oo[a]) / dd[a];
                 if (t1 > t2) (t1, t2) = (t2, t1);
                 tMin = Math.Max(tMin, t1); tMax = Math.Min(tMax, t2);
-                if (tMin > tMax) return null;
             }
-            return tMin;
+            return tMin <= tMax && tMin >= 0 ? tMin : (float?)null;
         }
     }
 
