@@ -149,8 +149,8 @@ public class PlayerCar_Script : MonoBehaviour
             int HasarMasrafi = (int)Mathf.Round((float)UnityEngine.Random.Range(101, 200));
             if (AnaMenu.WLanguage == "English")
             {
-                AnahtarModeli.SendMessage("MesajVer", "Error: The movement of the standing vehicle only \n(1). Gear and (r) reverse gear. Selected gear not \nenough for engine start.");
-                AnahtarModeli.SendMessage("SimgeGoster", "Vites");
+                AnahtarModeli.SendMessage("MesajVer", "Accident:\nYou had a traffic accident and a total of " + HasarMasrafi + " TL cost\nwas charged to you. Be more careful.");
+                AnahtarModeli.SendMessage("SimgeGoster", "Kaza");
             }
             else
             {

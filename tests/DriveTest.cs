@@ -18,6 +18,7 @@ public abstract class DriveTest : GameTest
         AnaMenu.OtobusMateryalAdi = "Flight787";
         AnaMenu.ToplamBenzinMiktari = 200;
         AnaMenu.MesajKapanmaSuresi = 2;
+        AnaMenu.YapilanMesafe = 1;
         Cab = Add<Camera>(Go("KameraKokpit"));
 
         Bus = Go("Otobus");

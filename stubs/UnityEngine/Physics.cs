@@ -88,7 +88,7 @@ namespace UnityEngine
     public static class Physics
     {
         internal static IEnumerable<Collider> Live() =>
-            Engine.objects.Where(g => !g.destroyed).SelectMany(g => g.components.OfType<Collider>()).Where(c => c.enabled && !c.destroyed && !(c is WheelCollider));
+            Engine.objects.Where(g => !g.destroyed).SelectMany(g => g.components.OfType<Collider>()).Where(c => c.enabled && !c.destroyed);
 
         public static bool Raycast(Ray ray, out RaycastHit hit) => Raycast(ray, out hit, float.PositiveInfinity);
 
