@@ -42,8 +42,7 @@ public class TerminalKodu : MonoBehaviour
     }
     
     /// <summary>
-    /// UpdateIzni is never set back to false, so after boarding starts this block runs on every
-    /// physics step and starts a new coroutine each time.
+    /// UpdateIzni is set back to false once boarding starts, so the cutscene runs once.
     /// </summary>
     public void FixedUpdate()
     {
@@ -67,6 +66,7 @@ public class TerminalKodu : MonoBehaviour
 			// The int form of Random.Range excludes the top value, so the count is 20 to 54.
 			AnaMenu.YolcuSayisi = (int)Mathf.Round(Random.Range(20,55));
 			StartCoroutine(Kisim2());
+			UpdateIzni = false;
 		}
     }
     
