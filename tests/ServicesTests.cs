@@ -21,8 +21,7 @@ public class ServicesTests : DriveTest
     static bool Shown(params Behaviour[] parts) => parts.All(p => p.enabled);
     static bool Hidden(params Behaviour[] parts) => parts.All(p => !p.enabled);
 
-    [Fact]
-    public void PassengersBoardAtTheDepartureTerminal()
+    TerminalKodu Terminal()
     {
         var terminal = Add<TerminalKodu>(Go("YolcuYeri", null, new Vector3(0, 0, 100)));
         Trigger(terminal.gameObject, new Vector3(30, 10, 20));
@@ -32,6 +31,13 @@ public class ServicesTests : DriveTest
         string[] people = { "Adam1", "Adam2", "Adam2Telefon", "Adam3", "Adam3Kuran", "Kadin1", "Kadin1LaptopCap", "Kadin1Laptop", "Kadin2", "Kadin2Kamera", "Kadin3" };
         string[] bags = Enumerable.Range(1, 8).Select(i => "Bavul" + i).ToArray();
         foreach (string p in people.Concat(bags)) typeof(TerminalKodu).GetField(p).SetValue(terminal, Lamp(p));
+        return terminal;
+    }
+
+    [Fact]
+    public void PassengersBoardAtTheDepartureTerminal()
+    {
+        TerminalKodu terminal = Terminal();
         Engine.Step();
 
         DriveTo(0, 100);
@@ -64,9 +70,7 @@ public class ServicesTests : DriveTest
     public void AManualBusBoardsOnlyInNeutral()
     {
         AnaMenu.VitesTipi = "Man"; AnaMenu.WLanguage = "Turkce";
-        var terminal = Fill(Add<TerminalKodu>(Go("YolcuYeri", null, new Vector3(0, 0, 100))));
-        Trigger(terminal.gameObject, new Vector3(30, 10, 20));
-        terminal.KontakAnahtari = Key;
+        Terminal();
         Kapilar.SolBagajKapiAcikmi = Kapilar.SagOnKapiAcikmi = Kapilar.SagBagajKapiAcikmi = Kapilar.SagArkaKapiAcikmi = true;
         Engine.Step();
         VitesGecisi.GecerliVites = "1";
