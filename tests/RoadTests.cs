@@ -116,6 +116,7 @@ public class RoadTests : DriveTest
         Assert.Equal(250, AnaMenu.ToplamPara);
         Assert.Equal(250, PlayerPrefs.GetInt("AnadoluBusSimulatorPara", 0));
         Assert.StartsWith("Penalty:\nYour seatbelts are not installed", Message);
+        Engine.Run(1.2f);
         Assert.DoesNotContain(town.Kasaba, Engine.SceneObjects);
         Assert.Equal(1.23f, town.YolKapatimObjesi.transform.position.y, 3);
         Assert.Equal(1014.825f, town.YolOlusturucu1.transform.position.z, 2);
