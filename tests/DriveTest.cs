@@ -78,6 +78,22 @@ public abstract class DriveTest : GameTest
         return c;
     }
 
+    /// <summary>A trigger box on an object.</summary>
+    protected static Collider Trigger(GameObject g, Vector3 size)
+    {
+        var c = g.AddComponent<Collider>();
+        c.isTrigger = true;
+        c.size = size;
+        return c;
+    }
+
+    /// <summary>Moves the bus to a point and lets the physics see it there.</summary>
+    protected void DriveTo(float x, float z)
+    {
+        Bus.transform.position = new Vector3(x, 0, z);
+        Engine.Step(0.02f);
+    }
+
     protected void ClickKey() => Click(Cab, Key.GetComponent<Collider>());
 
     protected string Message => Messages.DiyalogYazi.text;

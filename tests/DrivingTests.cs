@@ -266,6 +266,25 @@ public class DrivingTests : DriveTest
     }
 
     [Fact]
+    public void ADamagedBusMayStallWhenTheThrottleIsPressedOnTheMove()
+    {
+        AnaMenu.HasarSayisi = 10;
+        Cabin();
+        Gearbox();
+        StartEngine();
+        ElFreni.ElFreniDurumu = false;
+        LeftWheel.rpm = 20;
+        for (int i = 0; i < 60 && KontakAnahtari.MotorCalisiyormu; i++)
+        {
+            Hold(Throttle);
+            Hold(Throttle, TouchPhase.Ended);
+        }
+        Assert.False(KontakAnahtari.MotorCalisiyormu);
+        Assert.Equal("Error:\nYour car has a lot of damage.\nYou must go to Car Service", Message);
+        Assert.Same(Messages.SimgeTamir, Messages.DiyalogPenceresiSimge.texture);
+    }
+
+    [Fact]
     public void HandbrakeRefusesOnTheMoveAndDoubleTapModeActsOnlyOnTheSecondTap()
     {
         Cabin();

@@ -4,20 +4,6 @@ using Xunit;
 
 public class RoadTests : DriveTest
 {
-    static Collider Trigger(GameObject g, Vector3 size)
-    {
-        var c = g.AddComponent<Collider>();
-        c.isTrigger = true;
-        c.size = size;
-        return c;
-    }
-
-    /// <summary>Moves the bus to a point and lets the physics see it there.</summary>
-    void DriveTo(float x, float z)
-    {
-        Bus.transform.position = new Vector3(x, 0, z);
-        Engine.Step(0.02f);
-    }
 
     static readonly string[] Segments = { "Plaka2", "Plaka3", "Plaka4", "Plaka5", "Plaka6", "PlakaFinal" };
 
@@ -153,13 +139,19 @@ public class RoadTests : DriveTest
         Assert.Equal("YazarKasa", Key.audio.played.Last().name);
     }
 
+    TrafikIsigi TrafficLight(string startingLamp)
+    {
+        var light = Fill(Add<TrafikIsigi>(Go("Isik", null, new Vector3(0, 0, 100))));
+        light.BaslangicLambasi = startingLamp;
+        foreach (string lamp in new[] { "KirmiziLamba1", "SariLamba1", "YesilLamba1", "KirmiziLamba2", "SariLamba2", "YesilLamba2" })
+            typeof(TrafikIsigi).GetField(lamp).SetValue(light, Lamp(lamp, true));
+        return light;
+    }
+
     [Fact]
     public void TrafficLightsCycleAndFineARedCrossing()
     {
-        var light = Fill(Add<TrafikIsigi>(Go("Isik", null, new Vector3(0, 0, 100))));
-        light.BaslangicLambasi = "Kirmizi";
-        foreach (string lamp in new[] { "KirmiziLamba1", "SariLamba1", "YesilLamba1", "KirmiziLamba2", "SariLamba2", "YesilLamba2" })
-            typeof(TrafikIsigi).GetField(lamp).SetValue(light, Lamp(lamp, true));
+        TrafikIsigi light = TrafficLight("Kirmizi");
         Trigger(light.gameObject, new Vector3(30, 10, 5));
         AnaMenu.ToplamPara = 300;
         Engine.Step();
@@ -187,10 +179,7 @@ public class RoadTests : DriveTest
     [Fact]
     public void GreenStartingLightsRunTheOtherWayRound()
     {
-        var light = Fill(Add<TrafikIsigi>(Go("Isik")));
-        light.BaslangicLambasi = "Yesil";
-        foreach (string lamp in new[] { "KirmiziLamba1", "SariLamba1", "YesilLamba1", "KirmiziLamba2", "SariLamba2", "YesilLamba2" })
-            typeof(TrafikIsigi).GetField(lamp).SetValue(light, Lamp(lamp, true));
+        TrafikIsigi light = TrafficLight("Yesil");
         Engine.Step();
         Engine.Step(0.02f);
         Assert.Equal("Yesil", light.YananIsik);

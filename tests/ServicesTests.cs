@@ -4,19 +4,6 @@ using Xunit;
 
 public class ServicesTests : DriveTest
 {
-    static Collider Trigger(GameObject g, Vector3 size)
-    {
-        var c = g.AddComponent<Collider>();
-        c.isTrigger = true;
-        c.size = size;
-        return c;
-    }
-
-    void DriveTo(float x, float z)
-    {
-        Bus.transform.position = new Vector3(x, 0, z);
-        Engine.Step(0.02f);
-    }
 
     static bool Shown(params Behaviour[] parts) => parts.All(p => p.enabled);
     static bool Hidden(params Behaviour[] parts) => parts.All(p => !p.enabled);
