@@ -107,7 +107,7 @@ public class DriveSetupTests : DriveTest
         Engine.Step();
         Assert.Matches("^Gece([1-9]|10)$", RenderSettings.skybox.name);
         Assert.Contains(climate.YagmurluHava, Engine.SceneObjects);
-        Assert.False(Engine.SceneObjects.Contains(climate.KarliHava));
+        Assert.DoesNotContain(climate.KarliHava, Engine.SceneObjects);
         Assert.InRange(int.Parse(climate.DereceYazisi.text), 10, 24);
         Assert.Contains(climate.CimenMateryal.mainTexture.name, new[] { "ZeminYesil", "ZeminSari" });
         Assert.Equal("DagText1", climate.DaglarMateryali1.mainTexture.name);
