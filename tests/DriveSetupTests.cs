@@ -134,6 +134,39 @@ public class DriveSetupTests : DriveTest
     }
 
     [Fact]
+    public void ChanceObjectsStayByTheirOddsAndPlanesTakeOffWithPermission()
+    {
+        AnaMenu.DetayDaglar = 1; AnaMenu.DetayInsanlar = 1;
+        GameObject mountain = Prefab("Dag");
+        var spots = Enumerable.Range(0, 12).Select(i => Placed<NesneOlusturucu>("DagYeri", s => { s.NesneKimligi = "DagModelleri"; s.Dags = mountain; })).ToArray();
+        var dozers = Enumerable.Range(0, 12).Select(i => Placed<TirDorsesindekiDozer>("Dozer")).ToArray();
+        var people = Enumerable.Range(0, 12).Select(i => Placed<GorunmeOlasiligi>("Insan", s => { s.Insan = true; s.Olasilik = 3; })).ToArray();
+        var planes = Enumerable.Range(0, 12).Select(i => Placed<Ucak>("Ucak", s => Prefabs(s, "UcakMD11", "Ucak737", "Ucak747"))).ToArray();
+        Engine.Step();
+        Engine.Run(0.2f);
+        Assert.All(spots.Where(s => !Gone(s)), s => Assert.Equal("Dag(Clone)", Assert.Single(Spawned(s))));
+        Assert.InRange(spots.Count(s => !Gone(s)), 1, 11);
+        Assert.InRange(dozers.Count(d => !Gone(d)), 1, 11);
+        Assert.InRange(people.Count(p => !Gone(p)), 1, 11);
+        Ucak[] kept = planes.Where(p => !Gone(p)).ToArray();
+        Assert.All(planes, p => Assert.Equal(p.Olsunmu != 0, Gone(p)));
+        Assert.NotEmpty(kept);
+
+        Engine.Step();
+        Assert.All(kept, p => Assert.Equal(0, p.transform.childCount));
+        Ucak.KalkisIzni = true;
+        Engine.Step();
+        Assert.All(kept, p =>
+        {
+            Assert.Equal(p.KalkisYonu == 0 ? -579.4f + 0.5f : 757 - 0.5f, p.transform.position.x, 2);
+            Assert.Equal(p.KalkisYonu == 0 ? 90 : 270, p.transform.localEulerAngles.y, 2);
+            Assert.True(p.transform.childCount <= 1);
+        });
+        Engine.Run(1);
+        Assert.All(kept, p => Assert.Equal(p.KalkisYonu == 0 ? -579.4f + 0.5f * 61 : 757 - 0.5f * 61, p.transform.position.x, 1));
+    }
+
+    [Fact]
     public void AutomaticEnglishHelpAndAKeptRecordingLamp()
     {
         AnaMenu.VideoKayit = 1;
