@@ -130,6 +130,7 @@ namespace UnityEngine
         static int level = 2;
         internal static void Reset() => level = 2;
         public static void SetQualityLevel(int index, bool applyExpensiveChanges) => level = index;
+        /// <summary>Host: the level in use.</summary>
         public static int GetQualityLevel() => level;
     }
 

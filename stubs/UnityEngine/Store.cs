@@ -51,10 +51,8 @@ namespace UnityEngine
         public static void SetFloat(string key, float value) => Set(key, 'f', value.ToString("R", CultureInfo.InvariantCulture));
         public static void SetString(string key, string value) => Set(key, 's', value);
         public static int GetInt(string key, int defaultValue) => TryGet(key, 'i', out string v) && int.TryParse(v, NumberStyles.Integer, CultureInfo.InvariantCulture, out int r) ? r : defaultValue;
-        public static int GetInt(string key) => GetInt(key, 0);
         public static float GetFloat(string key, float defaultValue) => TryGet(key, 'f', out string v) && float.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out float r) ? r : defaultValue;
         public static string GetString(string key, string defaultValue) => TryGet(key, 's', out string v) ? v : defaultValue;
-        public static bool HasKey(string key) => values.ContainsKey(key);
     }
 
     public static class Resources
