@@ -24,7 +24,6 @@ namespace UnityEngine
 
         /// <summary>Error lines written by the engine (e.g. a message that no script received).</summary>
         public static readonly List<string> Errors = new List<string>();
-        public static int frameCount { get; private set; }
 
         internal sealed class Invocation { public MonoBehaviour owner; public string method; public float due, rate; }
         sealed class Routine { public MonoBehaviour owner; public Stack<IEnumerator> stack = new Stack<IEnumerator>(); public float resumeAt; public Coroutine waitFor; public Coroutine handle; }
@@ -33,7 +32,7 @@ namespace UnityEngine
         public static void Reset(string playerPrefsFile)
         {
             objects.Clear(); toAwaken.Clear(); destroyQueue.Clear(); invokes.Clear(); routines.Clear(); scenes.Clear(); touching.Clear(); Errors.Clear();
-            levelToLoad = null; fixedTime = 0; frameCount = 0; InScene = true;
+            levelToLoad = null; fixedTime = 0; InScene = true;
             Time.Reset(); Input.Reset(); Screen.Reset(); Application.Reset(); RenderSettings.Reset(); QualitySettings.Reset();
             PlayerPrefs.Open(playerPrefsFile);
         }
@@ -55,19 +54,20 @@ namespace UnityEngine
         /// <summary>Host: runs one frame of deltaTime seconds (scaled by Time.timeScale).</summary>
         public static void Step(float deltaTime = 1 / 60f)
         {
-            frameCount++;
             Time.Advance(deltaTime);
             AwakenAdded();
-            foreach (MonoBehaviour b in Scripts()) if (!b.started && b.enabled) { b.started = true; Call(b, "Start", null, false); }
+            // Scripts added during this frame start in the next one, so one list serves the whole frame.
+            List<MonoBehaviour> scripts = Scripts();
+            foreach (MonoBehaviour b in scripts) if (!b.started && b.enabled) { b.started = true; Call(b, "Start", null, false); }
             fixedTime += Time.deltaTime;
             while (fixedTime >= FixedStep - 1e-6f)
             {
                 fixedTime -= FixedStep;
-                foreach (MonoBehaviour b in Scripts()) if (b.enabled && b.started && !b.destroyed) Call(b, "FixedUpdate", null, false);
+                foreach (MonoBehaviour b in scripts) if (b.enabled && b.started) Call(b, "FixedUpdate", null, false);
                 Triggers();
             }
             if (Input.GetMouseButtonDown(0)) MouseDown(Input.mousePosition);
-            foreach (MonoBehaviour b in Scripts()) if (b.enabled && b.started && !b.destroyed) Call(b, "Update", null, false);
+            foreach (MonoBehaviour b in scripts) if (b.enabled && b.started) Call(b, "Update", null, false);
             foreach (Invocation i in invokes.ToList())
                 if (invokes.Contains(i) && Time.time >= i.due - 1e-5f)
                 {
@@ -76,7 +76,7 @@ namespace UnityEngine
                     Call(i.owner, i.method, null, false);
                 }
             foreach (Routine r in routines.ToList()) if (routines.Contains(r)) Resume(r, false);
-            foreach (MonoBehaviour b in Scripts()) if (b.enabled && b.started && !b.destroyed) Call(b, "LateUpdate", null, false);
+            foreach (MonoBehaviour b in scripts) if (b.enabled && b.started) Call(b, "LateUpdate", null, false);
             EndOfFrame();
             Input.EndFrame();
         }
@@ -124,7 +124,7 @@ namespace UnityEngine
             if (levelToLoad is int level)
             {
                 levelToLoad = null;
-                foreach (GameObject g in objects.ToList()) if (g.transform.parent == null && !g.transform.root.gameObject.keepOnLoad) Remove(g);
+                foreach (GameObject g in objects.ToList()) if (g.transform.parent == null && !g.keepOnLoad) Remove(g);
                 Application.loadedLevel = level;
                 if (scenes.TryGetValue(level, out Action build)) build();
                 AwakenAdded();
@@ -246,12 +246,13 @@ namespace UnityEngine
         static void Triggers()
         {
             var colliders = Physics.Live().ToList();
+            var boxes = colliders.Select(c => c.WorldBounds()).ToList();
             var now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)
                 {
                     Collider a = colliders[i], b = colliders[j];
-                    if (a.gameObject == b.gameObject || !(a.isTrigger || b.isTrigger) || !a.WorldBounds().Overlaps(b.WorldBounds())) continue;
+                    if (a.gameObject == b.gameObject || !(a.isTrigger || b.isTrigger) || !boxes[i].Overlaps(boxes[j])) continue;
                     now.Add((a, b));
                 }
             foreach (var pair in touching.Where(p => !now.Contains(p)).ToList()) Pair(pair, "OnTriggerExit");

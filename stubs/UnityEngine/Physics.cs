@@ -20,12 +20,12 @@ namespace UnityEngine
                 yield return transform.TransformPoint(center + new Vector3(((i & 1) - 0.5f) * size.x, (((i >> 1) & 1) - 0.5f) * size.y, (((i >> 2) & 1) - 0.5f) * size.z));
         }
 
-        internal (Vector3 min, Vector3 max) WorldBoundsRaw()
+        /// <summary>The world box that holds this collider's corners.</summary>
+        internal Box WorldBounds()
         {
             var c = Corners().ToList();
-            return (new Vector3(c.Min(p => p.x), c.Min(p => p.y), c.Min(p => p.z)), new Vector3(c.Max(p => p.x), c.Max(p => p.y), c.Max(p => p.z)));
+            return new Box { min = new Vector3(c.Min(p => p.x), c.Min(p => p.y), c.Min(p => p.z)), max = new Vector3(c.Max(p => p.x), c.Max(p => p.y), c.Max(p => p.z)) };
         }
-        internal Box WorldBounds() { var (min, max) = WorldBoundsRaw(); return new Box { min = min, max = max }; }
 
         internal struct Box
         {
