@@ -29,6 +29,15 @@ public class CabTests : DriveTest
         KontakAnahtari.MotorCalisiyormu = true;
     }
 
+    /// <summary>The radio/TV buttons share the set, its label and the two other buttons that move with them.</summary>
+    void Radio(params Teyp[] buttons)
+    {
+        var label = Add<TextMesh>(Go("TeypYazi"));
+        Add<Renderer>(label.gameObject);
+        GameObject other1 = Go("d1"), other2 = Go("d2");
+        foreach (var t in buttons) { t.TeypGovde = Bus; t.TeypYazi = label; t.Diger1 = other1; t.Diger2 = other2; }
+    }
+
     Isiklar Headlights, Cockpit;
     Sinyaller Hazard, Left, Right;
 
@@ -62,8 +71,7 @@ public class CabTests : DriveTest
         Add<AudioSource>(aircon.Dugme);
         var fm = CabScript<Teyp>("TeypFM", "MedyaFM", 2.5f, 1);
         var next = CabScript<Teyp>("TeypNext", "MedyaNext", 3, 1);
-        foreach (var t in new[] { fm, next }) { t.TeypGovde = Bus; t.TeypYazi = Add<TextMesh>(Go("TeypYazi")); Add<Renderer>(t.TeypYazi.gameObject); t.Diger1 = Go("d1"); t.Diger2 = Go("d2"); }
-        next.TeypYazi = fm.TeypYazi;
+        Radio(fm, next);
 
         Engine.Run(0.6f);
         ClickKey();
@@ -216,7 +224,7 @@ public class CabTests : DriveTest
         var tv = CabScript<Teyp>("TeypTV", "MedyaTV", 2.5f, 1);
         var prev = CabScript<Teyp>("TeypPrev", "MedyaPrev", 3, 1);
         var off = CabScript<Teyp>("TeypKapat", "MedyaKapaliDugme", 2, 1);
-        foreach (var t in new[] { tv, prev, off }) { t.TeypGovde = Bus; t.TeypYazi = Add<TextMesh>(Go("TeypYazi")); Add<Renderer>(t.TeypYazi.gameObject); t.Diger1 = Go("d1"); t.Diger2 = Go("d2"); }
+        Radio(tv, prev, off);
         EngineOn();
         Press("MedyaTV");
         Assert.Equal(("TV", "TV1"), (Teyp.TeypMode, tv.TVMateryal.mainTexture.name));

@@ -94,6 +94,22 @@ public abstract class DriveTest : GameTest
         Engine.Step(0.02f);
     }
 
+    /// <summary>The mission result: its parts found by name, hidden; the close label with its script; the arrival trigger at z 100.</summary>
+    protected SonucDialog ResultDialog()
+    {
+        foreach (string name in new[] { "Result_Baslik_Yazi", "Result_Destination_Yazi", "Result_TotalDistance_Yazi", "Result_EarnedFee_Yazi", "Result_Fare_Yazi",
+            "Result_RESDestination_Yazi", "Result_RESTotalDistance_Yazi", "Result_RESEarnedFee_Yazi", "Result_RESFare_Yazi", "Result_Total_Yazi" })
+            Add<GUIText>(Go(name)).enabled = false;
+        Add<GUITexture>(Go("ResultDialog")).enabled = false;
+        var ok = Gui<GUIText>("Result_OK_Yazi", 0.5f, 0.2f);
+        ok.enabled = false;
+        var close = Add<SonucDialog>(ok.gameObject);
+        close.NesneKimligi = "KapatButonu"; close.DortlulerDugmesiKayit = RecordButton;
+        var arrival = Add<SonucDialog>(Go("VarisNoktasi", null, new Vector3(0, 0, 100)));
+        Trigger(arrival.gameObject, new Vector3(30, 10, 10));
+        return arrival;
+    }
+
     protected void ClickKey() => Click(Cab, Key.GetComponent<Collider>());
 
     protected string Message => Messages.DiyalogYazi.text;

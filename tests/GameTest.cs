@@ -62,16 +62,16 @@ public abstract class GameTest : IDisposable
     readonly Dictionary<string, object> parts = new Dictionary<string, object>();
 
     /// <summary>One shared object per name, as a scene holds it: a GUI element, texture, clip, material or light.</summary>
-    protected T Part<T>(string name) where T : class
+    protected T Part<T>(string name) where T : class => (T)Part(typeof(T), name);
+
+    object Part(Type type, string name)
     {
-        if (parts.TryGetValue(name, out object o)) return (T)o;
-        object made = typeof(T) == typeof(Texture2D) ? new Texture2D { name = name }
-            : typeof(T) == typeof(AudioClip) ? new AudioClip { name = name }
-            : typeof(T) == typeof(Material) ? new Material { name = name }
-            : typeof(T) == typeof(GameObject) ? Go(name)
-            : (object)Go(name).AddComponent(typeof(T));
-        parts[name] = made;
-        return (T)made;
+        if (parts.TryGetValue(name, out object o)) return o;
+        return parts[name] = type == typeof(Texture2D) ? new Texture2D { name = name }
+            : type == typeof(AudioClip) ? new AudioClip { name = name }
+            : type == typeof(Material) ? new Material { name = name }
+            : type == typeof(GameObject) ? Go(name)
+            : Go(name).AddComponent(type);
     }
 
     /// <summary>Sets every unset field of a script that holds a GUI element, texture, clip, material or light to the part of that name.</summary>
@@ -79,7 +79,7 @@ public abstract class GameTest : IDisposable
     {
         foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public))
             if (f.GetValue(script) == null && (typeof(Behaviour).IsAssignableFrom(f.FieldType) || f.FieldType == typeof(Texture2D) || f.FieldType == typeof(AudioClip) || f.FieldType == typeof(Material)))
-                f.SetValue(script, typeof(GameTest).GetMethod(nameof(Part), BindingFlags.Instance | BindingFlags.NonPublic).MakeGenericMethod(f.FieldType).Invoke(this, new object[] { f.Name }));
+                f.SetValue(script, Part(f.FieldType, f.Name));
         return script;
     }
 

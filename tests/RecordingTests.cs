@@ -23,13 +23,11 @@ public class RecordingTests : DriveTest
     public void ClosingTheResultStopsAndSharesTheRecording()
     {
         AnaMenu.VideoKayit = 1;
-        foreach (string name in new[] { "Result_Baslik_Yazi", "Result_Destination_Yazi", "Result_TotalDistance_Yazi", "Result_EarnedFee_Yazi", "Result_Fare_Yazi",
-            "Result_RESDestination_Yazi", "Result_RESTotalDistance_Yazi", "Result_RESEarnedFee_Yazi", "Result_RESFare_Yazi", "Result_Total_Yazi", "Result_OK_Yazi" })
-            Add<GUIText>(Go(name));
-        Add<GUITexture>(Go("ResultDialog"));
-        var close = Button<SonucDialog>("KapatButonu", 0.5f, 0.5f, s => s.DortlulerDugmesiKayit = RecordButton);
+        SonucDialog arrival = ResultDialog();
         Engine.Run(1.1f);
-        Click(close.guiTexture);
+        Assert.True(ScreenRecording.IsRecording);
+        DriveTo(0, 100);
+        Click(arrival.OkDugmesi);
         Assert.False(ScreenRecording.IsRecording);
         Assert.Equal(new[] { 1 }, ScreenRecording.Shared);
     }

@@ -222,16 +222,7 @@ public class ServicesTests : DriveTest
 
     SonucDialog Result()
     {
-        foreach (string name in new[] { "Result_Baslik_Yazi", "Result_Destination_Yazi", "Result_TotalDistance_Yazi", "Result_EarnedFee_Yazi", "Result_Fare_Yazi",
-            "Result_RESDestination_Yazi", "Result_RESTotalDistance_Yazi", "Result_RESEarnedFee_Yazi", "Result_RESFare_Yazi", "Result_Total_Yazi" })
-            Add<GUIText>(Go(name)).enabled = false;
-        Add<GUITexture>(Go("ResultDialog")).enabled = false;
-        var ok = Gui<GUIText>("Result_OK_Yazi", 0.5f, 0.2f);
-        ok.enabled = false;
-        var close = Add<SonucDialog>(ok.gameObject);
-        close.NesneKimligi = "KapatButonu"; close.DortlulerDugmesiKayit = RecordButton;
-        var arrival = Add<SonucDialog>(Go("VarisNoktasi", null, new Vector3(0, 0, 100)));
-        Trigger(arrival.gameObject, new Vector3(30, 10, 10));
+        SonucDialog arrival = ResultDialog();
         LevelSelect.SeciliSehir = "VAN"; LevelSelect.SeciliMesafe = 12; LevelSelect.SeciliPara = 840;
         AnaMenu.MemnuniyetPuani = 45; AnaMenu.ToplamPara = 1000; AnaMenu.ToplamKm = 24000; AnaMenu.VideoKayit = 0;
         Engine.Step();
