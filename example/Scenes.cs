@@ -6,7 +6,8 @@ using UnityEngine;
 /// </summary>
 public static class Scenes
 {
-    static T Gui<T>(string name, float x, float y, float width = 160, float height = 60, float z = 0) where T : GUIElement, new()
+    /// <summary>A GUI element at a viewport point, its pixel rectangle centred on it.</summary>
+    public static T Gui<T>(string name, float x, float y, float width = 160, float height = 60, float z = 0) where T : GUIElement, new()
     {
         var e = new GameObject(name).AddComponent<T>();
         e.transform.position = new Vector3(x, y, z);

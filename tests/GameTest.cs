@@ -52,12 +52,7 @@ public abstract class GameTest : IDisposable
     protected static T Add<T>(GameObject g) where T : Component, new() => g.AddComponent<T>();
 
     /// <summary>A GUI element at a viewport point, 100x100 pixels centred on it.</summary>
-    protected static T Gui<T>(string name, float x, float y) where T : GUIElement, new()
-    {
-        var e = Go(name, null, new Vector3(x, y, 0)).AddComponent<T>();
-        e.pixelInset = new Rect(-50, -50, 100, 100);
-        return e;
-    }
+    protected static T Gui<T>(string name, float x, float y) where T : GUIElement, new() => Scenes.Gui<T>(name, x, y, 100, 100);
 
     readonly Dictionary<string, object> parts = new Dictionary<string, object>();
 
