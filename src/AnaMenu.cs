@@ -123,10 +123,7 @@ public class AnaMenu : UnityEngine.MonoBehaviour {
 			// Settings are read here, but the resolution, quality and texture are applied only
 			// after every value has loaded.
 			AnaMenu.ScreenResolution = UnityEngine.PlayerPrefs.GetString("AnadoluBusSimulatorCozunurluk", "LD");
-			// Money is always set to 1453 and written back to preferences on every menu load,
-			// whatever was saved before.
-			AnaMenu.ToplamPara = 1453;
-			UnityEngine.PlayerPrefs.SetInt("AnadoluBusSimulatorPara", 1453);
+			AnaMenu.ToplamPara = UnityEngine.PlayerPrefs.GetInt("AnadoluBusSimulatorPara", 1453);
 			AnaMenu.ToplamKm = UnityEngine.PlayerPrefs.GetInt("AnadoluBusSimulatorKm", 0);
 			AnaMenu.OtobusMateryalAdi = UnityEngine.PlayerPrefs.GetString("AnadoluBusSimulatorTema", "Flight787");
 			AnaMenu.WLanguage = UnityEngine.PlayerPrefs.GetString("AnadoluBusSimulatorLanguage", "English");

@@ -192,10 +192,8 @@ public class Kapilar : MonoBehaviour
         yield return new WaitForSeconds(2); 
         audio.PlayOneShot(KapiKapanmaSesi);
         yield return new WaitForSeconds(1);
-        // Speed is set on the SagOrtaKapiX state while CrossFade starts SagOrtaKapi, so opening
-        // uses two state names; closing uses SagOrtaKapiX for both.
         SagArkaKapi.animation["SagOrtaKapiX"].speed = 0.5f;
-        SagArkaKapi.animation.CrossFade("SagOrtaKapi");
+        SagArkaKapi.animation.CrossFade("SagOrtaKapiX");
         audio.PlayOneShot(KapiFis);
     }
 

@@ -73,8 +73,7 @@ public class MesajDiyalog : MonoBehaviour
 		{
 			Kontur = 0;
 			MesajiGizle();
-			// Stops all repeating invokes on this component, including any extra ones started by
-			// earlier MesajVer calls.
+			// Stops the repeating invoke on this component.
 			CancelInvoke();
 		}
 		if (AnaMenu.MesajKapanmaSuresi == 2 && Kontur >= 10)
@@ -95,8 +94,9 @@ public class MesajDiyalog : MonoBehaviour
 
 	public virtual void MesajVer(string MesajMetni)
 	{
-		// The first tick comes after one second. Each call adds another repeating invoke, so two
-		// quick messages make Kontur count twice per second.
+		// The first tick comes after one second. Each message starts its count afresh.
+		CancelInvoke();
+		Kontur = 0;
 		InvokeRepeating("Say", 1f, 1f);
 		DiyalogPenceresi.enabled = true;
 		DiyalogPenceresiKapat.enabled = true;

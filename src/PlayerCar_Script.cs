@@ -157,9 +157,9 @@ public class PlayerCar_Script : MonoBehaviour
                 AnahtarModeli.SendMessage("MesajVer", "Kaza:\nTrafik kazasi yaptiniz ve toplam " + HasarMasrafi + " TL masraf\nsizden tahsil edilmiştir. Daha dikkatli olun.");
                 AnahtarModeli.SendMessage("SimgeGoster", "Kaza");
             }
-            // A vehicle crash adds to the crash count and subtracts the fine, but only the money
-            // is saved to PlayerPrefs here.
+            // A vehicle crash adds to the crash count and subtracts the fine; both are saved.
             AnaMenu.HasarSayisi = AnaMenu.HasarSayisi + 1;
+            PlayerPrefs.SetInt("AnadoluBusSimulatorHasar", AnaMenu.HasarSayisi);
             AnaMenu.ToplamPara = AnaMenu.ToplamPara - HasarMasrafi;
             PlayerPrefs.SetInt("AnadoluBusSimulatorPara", AnaMenu.ToplamPara);
             StartCoroutine(KazaSesi());

@@ -55,8 +55,7 @@ public class Ucak : MonoBehaviour
             }
             if (!Olustur)
             {
-                // The value is 0..3 and 3 matches no case, so 1 takeoff in 4 shows no plane model.
-                int RastgeleSayi = (int) Mathf.Round(UnityEngine.Random.Range(0, 4));
+                int RastgeleSayi = (int) Mathf.Round(UnityEngine.Random.Range(0, 3));
                 GameObject YeniUcak;
                 switch (RastgeleSayi)
                 {

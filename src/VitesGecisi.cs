@@ -358,6 +358,8 @@ public class VitesGecisi : MonoBehaviour {
 						OtoVitesNesnesi.texture = OtoVitesD;
 						VitesleriTemizle();
 						GecerliVites = "5";
+						GeriVitesSolLamba.enabled = false;
+						GeriVitesSagLamba.enabled = false;
 						PlayerCar_Script.MotorGecerliVites = 4;
 						var konum22= 28;
 						var konumV3_22 = Vites3D.transform.localEulerAngles;

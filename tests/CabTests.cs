@@ -189,7 +189,7 @@ public class CabTests : DriveTest
         foreach (string b in buttons) Press(b);
         Assert.True(Kapilar.SolOnKapiAcikmi && Kapilar.SolBagajKapiAcikmi && Kapilar.SagOnKapiAcikmi && Kapilar.SagBagajKapiAcikmi && Kapilar.SagArkaKapiAcikmi);
         Engine.Run(3.1f);
-        Assert.Equal("SagOrtaKapi", doors[4].SagArkaKapi.animation.playing);
+        Assert.Equal(("SagOrtaKapiX", 0.5f), (doors[4].SagArkaKapi.animation.playing, doors[4].SagArkaKapi.animation["SagOrtaKapiX"].speed));
         Press("SagOrtaKapiBn");
         Assert.False(Kapilar.SagArkaKapiAcikmi);
         Engine.Run(3.1f);

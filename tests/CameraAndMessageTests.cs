@@ -193,6 +193,8 @@ public class CameraAndMessageTests : DriveTest
 
         AnaMenu.MesajKapanmaSuresi = 2;
         Key.SendMessage("MesajVer", "Again");
+        Engine.Run(3);
+        Key.SendMessage("MesajVer", "A second message stays the full time");
         Engine.Run(9.9f);
         Assert.True(Messages.DiyalogPenceresi.enabled);
         Engine.Run(0.2f);

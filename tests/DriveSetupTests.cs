@@ -141,7 +141,7 @@ public class DriveSetupTests : DriveTest
         var spots = Enumerable.Range(0, 12).Select(i => Placed<NesneOlusturucu>("DagYeri", s => { s.NesneKimligi = "DagModelleri"; s.Dags = mountain; })).ToArray();
         var dozers = Enumerable.Range(0, 12).Select(i => Placed<TirDorsesindekiDozer>("Dozer")).ToArray();
         var people = Enumerable.Range(0, 12).Select(i => Placed<GorunmeOlasiligi>("Insan", s => { s.Insan = true; s.Olasilik = 3; })).ToArray();
-        var planes = Enumerable.Range(0, 12).Select(i => Placed<Ucak>("Ucak", s => Prefabs(s, "UcakMD11", "Ucak737", "Ucak747"))).ToArray();
+        var planes = Enumerable.Range(0, 24).Select(i => Placed<Ucak>("Ucak", s => Prefabs(s, "UcakMD11", "Ucak737", "Ucak747"))).ToArray();
         Engine.Step();
         Engine.Run(0.2f);
         Assert.All(spots.Where(s => !Gone(s)), s => Assert.Equal("Dag(Clone)", Assert.Single(Spawned(s))));
@@ -160,7 +160,7 @@ public class DriveSetupTests : DriveTest
         {
             Assert.Equal(p.KalkisYonu == 0 ? -579.4f + 0.5f : 757 - 0.5f, p.transform.position.x, 2);
             Assert.Equal(p.KalkisYonu == 0 ? 90 : 270, p.transform.localEulerAngles.y, 2);
-            Assert.True(p.transform.childCount <= 1);
+            Assert.Equal(1, p.transform.childCount);
         });
         Engine.Run(1);
         Assert.All(kept, p => Assert.Equal(p.KalkisYonu == 0 ? -579.4f + 0.5f * 61 : 757 - 0.5f * 61, p.transform.position.x, 1));

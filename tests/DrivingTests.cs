@@ -154,11 +154,12 @@ public class DrivingTests : DriveTest
         Assert.False(Clutch.DebriyajPedali.enabled);
         Assert.Equal("5", VitesGecisi.GecerliVites);
         Hold(gears[7], TouchPhase.Ended);
-        Assert.Equal("R", VitesGecisi.GecerliVites);
+        Assert.Equal(("R", true), (VitesGecisi.GecerliVites, gears[7].GeriVitesSolLamba.enabled));
         Hold(gears[7]);
         Engine.Step();
         Hold(gears[7], TouchPhase.Ended);
         Assert.Equal(("5", 4), (VitesGecisi.GecerliVites, PlayerCar_Script.MotorGecerliVites));
+        Assert.False(gears[7].GeriVitesSolLamba.enabled || gears[7].GeriVitesSagLamba.enabled);
     }
 
     void Hold(Component throttleOrGear) => Hold(throttleOrGear, TouchPhase.Stationary);

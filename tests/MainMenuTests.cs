@@ -36,8 +36,7 @@ public class MainMenuTests : GameTest
         Assert.Equal("Man", AnaMenu.VitesTipi);
         Assert.Equal("Uzun", AnaMenu.MesafeUzunlugu);
         Assert.True(AnaMenu.LogoGosterimi);
-        Assert.Equal(1453, AnaMenu.ToplamPara);
-        Assert.Equal(1453, PlayerPrefs.GetInt("AnadoluBusSimulatorPara", 0));
+        Assert.Equal(20, AnaMenu.ToplamPara);
         Assert.Equal((1280, 800), (Screen.width, Screen.height));
         Assert.Equal("Flight787", menu.OtobusMateryali.mainTexture.name);
     }
@@ -48,6 +47,7 @@ public class MainMenuTests : GameTest
         foreach (var (button, level) in new[] { ("Baslat", 2), ("TemaMenu", 1), ("AyarlarMenu", 4) })
         {
             OpenMenu();
+            Assert.Equal(1453, AnaMenu.ToplamPara);
             ClickNamed(button);
             Assert.Equal(level, Application.loadedLevel);
         }

@@ -213,7 +213,7 @@ public class RoadTests : DriveTest
         Assert.Equal(AnaMenu.ToplamPara, PlayerPrefs.GetInt("AnadoluBusSimulatorPara", 0));
         Assert.Equal($"Accident:\nYou had a traffic accident and a total of {cost} TL cost\nwas charged to you. Be more careful.", Message);
         Assert.Same(Messages.SimgeKaza, Messages.DiyalogPenceresiSimge.texture);
-        Assert.Equal(5, AnaMenu.HasarSayisi);
+        Assert.Equal((5, 5), (AnaMenu.HasarSayisi, PlayerPrefs.GetInt("AnadoluBusSimulatorHasar", 0)));
         Assert.True(Car.HasarliParca2.renderer.enabled);
         Assert.Matches("^KazaSesi[0-4]$", Car.Korna.audio.played.Last().name);
         Engine.Run(1.1f);
