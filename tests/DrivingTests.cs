@@ -162,8 +162,6 @@ public class DrivingTests : DriveTest
         Assert.False(gears[7].GeriVitesSolLamba.enabled || gears[7].GeriVitesSagLamba.enabled);
     }
 
-    void Hold(Component throttleOrGear) => Hold(throttleOrGear, TouchPhase.Stationary);
-
     [Fact]
     public void StartingAManualBusInGearStallsWithAMessage()
     {
