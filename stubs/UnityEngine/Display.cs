@@ -34,7 +34,7 @@ namespace UnityEngine
     {
         public float fieldOfView = 60;
         /// <summary>The enabled cameras of the scene.</summary>
-        public static Camera[] allCameras => Engine.objects.Where(g => !g.destroyed).SelectMany(g => g.components.OfType<Camera>()).Where(c => c.enabled && !c.destroyed).ToArray();
+        public static Camera[] allCameras => Engine.Live<Camera>().Where(c => c.enabled).ToArray();
 
         public Ray ScreenPointToRay(Vector3 position)
         {

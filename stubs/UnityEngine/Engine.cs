@@ -87,8 +87,11 @@ namespace UnityEngine
             for (int n = (int)Math.Ceiling(seconds / deltaTime - 1e-4); n > 0; n--) Step(deltaTime);
         }
 
-        static List<MonoBehaviour> Scripts() =>
-            objects.Where(g => !g.destroyed).SelectMany(g => g.components).OfType<MonoBehaviour>().Where(b => !b.destroyed).ToList();
+        /// <summary>The components of a type on the scene's live objects, not destroyed.</summary>
+        internal static IEnumerable<T> Live<T>() where T : Component =>
+            objects.Where(g => !g.destroyed).SelectMany(g => g.components.OfType<T>()).Where(c => !c.destroyed);
+
+        static List<MonoBehaviour> Scripts() => Live<MonoBehaviour>().ToList();
 
         static readonly List<MonoBehaviour> toAwaken = new List<MonoBehaviour>();
 
@@ -229,9 +232,7 @@ namespace UnityEngine
 
         static void MouseDown(Vector3 point)
         {
-            GameObject target = objects.Where(g => !g.destroyed)
-                .SelectMany(g => g.components.OfType<GUIElement>())
-                .Where(e => e.enabled && !e.destroyed && e.ScreenRect().Contains(point))
+            GameObject target = Live<GUIElement>().Where(e => e.enabled && e.ScreenRect().Contains(point))
                 .OrderByDescending(e => e.transform.position.z).Select(e => e.gameObject).FirstOrDefault();
             if (target == null)
             {

@@ -87,8 +87,7 @@ namespace UnityEngine
 
     public static class Physics
     {
-        internal static IEnumerable<Collider> Live() =>
-            Engine.objects.Where(g => !g.destroyed).SelectMany(g => g.components.OfType<Collider>()).Where(c => c.enabled && !c.destroyed);
+        internal static IEnumerable<Collider> Live() => Engine.Live<Collider>().Where(c => c.enabled);
 
         public static bool Raycast(Ray ray, out RaycastHit hit) => Raycast(ray, out hit, float.PositiveInfinity);
 
