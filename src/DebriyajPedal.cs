@@ -19,6 +19,9 @@ public class DebriyajPedal : MonoBehaviour {
 	
 	public WheelCollider FrontLeftWheel;
 	
+	// The finger that pressed the pedal; lifting it releases the pedal even off the graphic.
+	int BasanParmak;
+	
 	/// <summary>
 	/// When the gearbox type is "Oto" the pedal graphic is hidden and this component disables
 	/// itself, so DebriyajBasikmi stays false for the whole scene.
@@ -47,6 +50,7 @@ public class DebriyajPedal : MonoBehaviour {
 				if (DebriyajBasikmi==false)
 				{
 					DebriyajBasikmi=true;
+					BasanParmak = touch.fingerId;
 					DebriyajPedali.texture = BnDebriyajB;
 					Vector3 aci = DebriyajModel.transform.localEulerAngles;
 					aci.x = 34;
@@ -56,7 +60,7 @@ public class DebriyajPedal : MonoBehaviour {
 				}							
 								
 			}								
-			else if (touch.phase == TouchPhase.Canceled && guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position))
+			else if ((touch.phase == TouchPhase.Canceled || touch.phase == TouchPhase.Ended) && (guiTexture.HitTest(touch.position) || DebriyajBasikmi && touch.fingerId == BasanParmak))
 			{	
 				DebriyajPedali.texture = BnDebriyajA;
 				
@@ -132,7 +136,7 @@ public class DebriyajPedal : MonoBehaviour {
 		
 	/// <summary>
 	/// Fade timing: 20 is held for 2 s, then it steps to 10, 7, 5 and 3 every 0.2 s, and audio
-	/// stops 2.8 s after the stall.
+	/// stops 2.8 s after the stall, unless the engine was started again meanwhile.
 	/// </summary>
 	public virtual IEnumerator  AracStopEdiyor (){
 		yield return new WaitForSeconds (2);
@@ -144,6 +148,8 @@ public class DebriyajPedal : MonoBehaviour {
 		yield return new WaitForSeconds (0.2f);				
 		AnahtarModeli.audio.minDistance=3;				
 		yield return new WaitForSeconds (0.2f);		
+		if (KontakAnahtari.MotorCalisiyormu==true)
+			yield break;
 		AnahtarModeli.audio.Stop();		
 	}
 }

@@ -35,6 +35,9 @@ public class FrenPedal : MonoBehaviour {
 	
 	public ParticleEmitter SolArkaDuman;
 	public ParticleEmitter SagArkaDuman;
+	
+	// The finger that pressed the pedal; lifting it releases the pedal even off the graphic.
+	int BasanParmak;
 		
 	public virtual void  Start () {			
 		FrenBasikmi=false;				
@@ -90,6 +93,7 @@ public class FrenPedal : MonoBehaviour {
 				if (FrenBasikmi==false)
 				{
 					FrenBasikmi=true;
+					BasanParmak = touch.fingerId;
 					
 					FrenPedali.texture = BnFrenB;
 				
@@ -162,7 +166,7 @@ public class FrenPedal : MonoBehaviour {
 				}								
 								
 			}					
-			else if (touch.phase == TouchPhase.Canceled && guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position))
+			else if ((touch.phase == TouchPhase.Canceled || touch.phase == TouchPhase.Ended) && (guiTexture.HitTest(touch.position) || FrenBasikmi && touch.fingerId == BasanParmak))
 			{	
 				if (FrenBasikmi==true)
 				{					
@@ -176,10 +180,12 @@ public class FrenPedal : MonoBehaviour {
 					aci.z = 0;				
 					FrenModel.transform.localEulerAngles = aci;
 					
-					// The lights switch off only while the engine runs. brakeTorque is never reset
-					// here, so the last braking value stays on the wheels.
+					// The lights switch off and the brakes let go only while the engine runs, as
+					// they were applied.
 					if (KontakAnahtari.MotorCalisiyormu==true)
 					{	
+						FrontLeftWheel.brakeTorque = 0;
+						FrontRightWheel.brakeTorque = 0;
 						StopSolUstLamba.enabled=false;
 						StopSagUstLamba.enabled=false;
 						StopSolAltLamba.enabled=false;

@@ -19,6 +19,8 @@ public class GazPedal : MonoBehaviour {
     public GameObject OtobusModel;
     [NonSerialized]
     public static bool GazBasikmi = true;
+    // The finger that pressed the pedal; lifting it releases the pedal even off the graphic.
+    int BasanParmak;
     public new void Start() {
         // Clears the static pressed flag at scene start. A value left over from an earlier scene
         // would otherwise count as a held pedal on the first frame.
@@ -42,7 +44,7 @@ public class GazPedal : MonoBehaviour {
     /// <summary>
     /// Fades the key's audio after a stall. It waits 2 s for the stall clip, then shrinks
     /// minDistance from 10 to 3 in 0.2 s steps, so the sound drops off before Stop. The whole fade
-    /// takes about 2.8 s.
+    /// takes about 2.8 s; an engine started again meanwhile keeps its sound.
     /// </summary>
     public IEnumerator AracStopEdiyor() {
         yield return new WaitForSeconds(2);
@@ -54,6 +56,8 @@ public class GazPedal : MonoBehaviour {
         yield return new WaitForSeconds(0.2f);
         AnahtarModeli.audio.minDistance = 3;
         yield return new WaitForSeconds(0.2f);
+        if (KontakAnahtari.MotorCalisiyormu)
+            yield break;
         AnahtarModeli.audio.Stop();
     }
     public new void Update() {
@@ -156,6 +160,7 @@ public class GazPedal : MonoBehaviour {
                 if (!GazBasikmi)
                 {
                     GazBasikmi = true;
+                    BasanParmak = t.fingerId;
                     GazPedali.texture = (Texture2D)(BnGazB);
                     SetEulerX(GazModel, 34);
                     SetEulerY(GazModel, 0);
@@ -232,13 +237,16 @@ public class GazPedal : MonoBehaviour {
                             FrontLeftWheel.brakeTorque = 10;
                             FrontRightWheel.brakeTorque = 10;
                         }
-                        // This runs after both stall branches, so the brake torque of 30 or 10
-                        // they set is cleared at once.
-                        FrontLeftWheel.brakeTorque = 0;
-                        FrontRightWheel.brakeTorque = 0;
+                        // The brakes let go only while the engine still runs, so a stalled bus
+                        // keeps the brake torque of 30 or 10 that its stall branch set.
+                        if (KontakAnahtari.MotorCalisiyormu == tw)
+                        {
+                            FrontLeftWheel.brakeTorque = 0;
+                            FrontRightWheel.brakeTorque = 0;
+                        }
                     }
             }
-            else if (t.phase == TouchPhase.Ended && (guiTexture.HitTest(t.position)) || t.phase == TouchPhase.Canceled && (guiTexture.HitTest(t.position)))
+            else if ((t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled) && (guiTexture.HitTest(t.position) || GazBasikmi && t.fingerId == BasanParmak))
             {
                 // With an automatic gearbox, releasing the pedal while the handbrake is on stalls
                 // the engine and shows the handbrake message.

@@ -234,7 +234,8 @@ public class KontakAnahtari : MonoBehaviour
     }
 
     /// <summary>
-    /// The engine stops at once, but its sound plays 3 s more and fades to 0.2 before the hiss.
+    /// The engine stops at once, but its sound plays 3 s more and fades to 0.2 before the hiss. An
+    /// engine started again meanwhile keeps its sound and display.
     /// </summary>
     public IEnumerator KontakKapatBekleme()
     {
@@ -254,6 +255,8 @@ public class KontakAnahtari : MonoBehaviour
         yield return new WaitForSeconds(0.2f);
         AnahtarModeli.audio.volume = 0.3f;
         yield return new WaitForSeconds(0.2f);
+        if (MotorCalisiyormu == true)
+            yield break;
         AnahtarModeli.audio.volume = 0.2f;
         AnahtarModeli.audio.Stop();
         AnahtarModeli.audio.minDistance = 20;

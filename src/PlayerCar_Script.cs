@@ -78,6 +78,7 @@ public class PlayerCar_Script : MonoBehaviour
 
     public virtual void Update()
     {
+        EngineRPM = FrontLeftWheel.rpm * GearRatio[CurrentGear];
         ShiftGears();
         if (!(this.GetComponent<AudioSource>().pitch <= 2f))
             this.GetComponent<AudioSource>().pitch = 2f;
@@ -104,7 +105,8 @@ public class PlayerCar_Script : MonoBehaviour
 
 
     /// <summary>
-    /// Shifts only at the ends of the RPM band. Upshifting takes the lowest index whose wheel rpm
+    /// Shifts only at the ends of the RPM band, where EngineRPM is the wheel rpm times the current
+    /// gear's ratio. Upshifting takes the lowest index whose wheel rpm
     /// times ratio falls below MaxEngineRPM; downshifting takes the highest index above
     /// MinEngineRPM. If no gear fits, CurrentGear stays as it is.
     /// </summary>

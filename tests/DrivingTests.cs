@@ -51,7 +51,10 @@ public class DrivingTests : DriveTest
         })).ToArray();
     }
 
-    void Hold(Component pedal, TouchPhase phase = TouchPhase.Stationary) => Touch(new Touch(Centre(pedal.GetComponent<GUIElement>()), phase));
+    /// <summary>A touch on a control; each control is touched by a finger of its own.</summary>
+    void Hold(Component pedal, TouchPhase phase = TouchPhase.Stationary) => Touch(new Touch(Centre(pedal.GetComponent<GUIElement>()), phase, default, pedal.name.GetHashCode()));
+    /// <summary>The finger on a pedal slides off it and is lifted there.</summary>
+    void Lift(Component pedal) => Touch(new Touch(new Vector2(5, 5), TouchPhase.Ended, default, pedal.name.GetHashCode()));
     void Press(string button) { Hold(GameObject.Find(button).GetComponent<GUITexture>()); Hold(GameObject.Find(button).GetComponent<GUITexture>(), TouchPhase.Ended); }
 
     void StartEngine()
@@ -104,6 +107,7 @@ public class DrivingTests : DriveTest
         Assert.Equal(5, LeftWheel.brakeTorque);
         Hold(Brake, TouchPhase.Ended);
         Assert.False(Brake.StopSolUstLamba.enabled);
+        Assert.Equal(0, LeftWheel.brakeTorque);
         Engine.Run(2.1f);
         Assert.False(Brake.SolOnDuman.emit);
 
@@ -112,6 +116,11 @@ public class DrivingTests : DriveTest
         Engine.Run(0.6f);
         ClickKey();
         Assert.False(KontakAnahtari.MotorCalisiyormu);
+        Engine.Run(0.6f);
+        ClickKey();
+        Engine.Run(3);
+        Assert.True(Key.audio.isPlaying);
+        Assert.Equal(new Color(0.035f, 1, 0), Ignition.DereceMateryal.color);
     }
 
     [Fact]
@@ -143,6 +152,9 @@ public class DrivingTests : DriveTest
         Press("VitesR");
         Assert.Equal("1", VitesGecisi.GecerliVites);
         Assert.StartsWith("Error:\nYou can not move the gear to the 'R'", Message);
+        Lift(Clutch);
+        Assert.False(DebriyajPedal.DebriyajBasikmi);
+        Assert.Same(Clutch.BnDebriyajA, Clutch.DebriyajPedali.texture);
     }
 
     [Fact]
@@ -225,13 +237,13 @@ public class DrivingTests : DriveTest
         Assert.False(KontakAnahtari.MotorCalisiyormu);
         Assert.StartsWith("Error: You left the clutch pedal", Message);
 
-        Engine.Run(3.5f);
         Hold(Clutch, TouchPhase.Began);
         Press("VitesN");
         Hold(Clutch, TouchPhase.Ended);
-        Engine.Run(0.6f);
-        StartEngine();
+        ClickKey();
+        Engine.Run(3);
         Assert.True(KontakAnahtari.MotorCalisiyormu);
+        Assert.True(Key.audio.isPlaying);
         VitesGecisi.GecerliVites = "3";
         LeftWheel.rpm = 3;
         Engine.Step();
@@ -259,9 +271,13 @@ public class DrivingTests : DriveTest
         Engine.Run(0.6f);
         Click(Cab, Handbrake.ElFreniModeli.GetComponent<Collider>());
         Assert.True(ElFreni.ElFreniDurumu);
-        Hold(Throttle, TouchPhase.Ended);
+        Lift(Throttle);
         Assert.False(KontakAnahtari.MotorCalisiyormu);
         Assert.StartsWith("Error:\nYour bus's handbrake is locked.", Message);
+        Engine.Run(0.6f);
+        ClickKey();
+        Engine.Run(3);
+        Assert.True(Key.audio.isPlaying);
     }
 
     [Fact]
@@ -310,10 +326,9 @@ public class DrivingTests : DriveTest
     {
         Engine.Step();
         Car.CurrentGear = 2;
-        LeftWheel.rpm = 700;
-        typeof(PlayerCar_Script).GetField("EngineRPM", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Car, 3000f);
+        LeftWheel.rpm = 1400;
         Engine.Step();
-        Assert.Equal(1, Car.CurrentGear);
+        Assert.Equal(3, Car.CurrentGear);
         VitesGecisi.GecerliVites = "R";
         PlayerCar_Script.IleriGeriYonu = 1;
         Engine.Step();
