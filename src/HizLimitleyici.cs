@@ -97,7 +97,7 @@ public class HizLimitleyici : MonoBehaviour
 					AnahtarModeli.SendMessage("MesajVer", "Ceza:\nHiz limitini gectiniz ve radara yakalandiniz.\nSizden 50 TL ceza ucreti tahsil edildi.");
 					AnahtarModeli.SendMessage("SimgeGoster", "Hiz");
 				}
-				AnaMenu.ToplamPara -= 25;
+				AnaMenu.ToplamPara -= 50;
 				PlayerPrefs.SetInt("AnadoluBusSimulatorPara", AnaMenu.ToplamPara);
 				AnahtarModeli.audio.PlayOneShot(KasaSesi);
 			}

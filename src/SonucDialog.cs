@@ -41,7 +41,8 @@ public class SonucDialog : MonoBehaviour
 			// The payout is the fixed level fare plus the satisfaction points used as the tip, for
 			// example 120 plus 15 gives 135.
 			int ToplamSonucParasi = LevelSelect.SeciliPara + BahsisParasi;
-			// This adds to the saved total, so clicking twice before the reload would pay twice.
+			// This adds to the saved total once: a second click before the reload matches no case.
+			NesneKimligi = "YOK";
 			AnaMenu.ToplamPara += ToplamSonucParasi;
 			PlayerPrefs.SetInt("AnadoluBusSimulatorPara",AnaMenu.ToplamPara);
 			PlayerPrefs.SetInt("AnadoluBusSimulatorKm",AnaMenu.ToplamKm);

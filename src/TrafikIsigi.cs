@@ -86,7 +86,7 @@ public class TrafikIsigi : MonoBehaviour
                 KontakAnahtari.SendMessage("MesajVer", "Ceza:\nKirmizi isikda gecis yaptiniz.\nSizden 50 TL ceza ucreti tahsil edildi.");
                 KontakAnahtari.SendMessage("SimgeGoster", "Isik");
             }
-            AnaMenu.ToplamPara -= 25;
+            AnaMenu.ToplamPara -= 50;
             // The balance is saved at once, so the fine survives quitting the game.
             PlayerPrefs.SetInt("AnadoluBusSimulatorPara", AnaMenu.ToplamPara);
             KontakAnahtari.audio.PlayOneShot(KasaSesi);

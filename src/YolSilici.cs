@@ -11,20 +11,19 @@ public class YolSilici : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider Nesne)
     {
-        // The segment is looked up by name rather than destroyed through Nesne. Find returns the
-        // first object with that name, so this relies on only one clone of each type being near.
+        // The segment touched is the one destroyed, even when another of its type lies ahead.
         if (Nesne.name == "Baslangic(Clone)")
-            Destroy(GameObject.Find("Baslangic(Clone)"));
+            Destroy(Nesne.gameObject);
         if (Nesne.name == "Plaka2(Clone)")
-            Destroy(GameObject.Find("Plaka2(Clone)"));
+            Destroy(Nesne.gameObject);
         if (Nesne.name == "Plaka3(Clone)")
-            Destroy(GameObject.Find("Plaka3(Clone)"));
+            Destroy(Nesne.gameObject);
         if (Nesne.name == "Plaka4(Clone)")
-            Destroy(GameObject.Find("Plaka4(Clone)"));
+            Destroy(Nesne.gameObject);
         if (Nesne.name == "Plaka5(Clone)")
-            Destroy(GameObject.Find("Plaka5(Clone)"));
+            Destroy(Nesne.gameObject);
         if (Nesne.name == "Plaka6(Clone)")
-            Destroy(GameObject.Find("Plaka6(Clone)"));
+            Destroy(Nesne.gameObject);
     }
 
     public virtual void Update()

@@ -27,7 +27,7 @@ public class YoldanCikma : MonoBehaviour
                 KontakAnahtari.SendMessage("MesajVer", "Ceza:\nAracinizi sadece yolda surun, Yoldan disari cıkmayin.\nSizden 50 TL ceza ucreti tahsil edildi.");
                 KontakAnahtari.SendMessage("SimgeGoster", "YolHata");
             }
-            AnaMenu.ToplamPara -= 25;
+            AnaMenu.ToplamPara -= 50;
             // The balance is saved at once, so the fine survives quitting the game.
             PlayerPrefs.SetInt("AnadoluBusSimulatorPara", AnaMenu.ToplamPara);
             KontakAnahtari.audio.PlayOneShot(KasaSesi);

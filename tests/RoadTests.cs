@@ -63,6 +63,13 @@ public class RoadTests : DriveTest
         DriveTo(0, 3129.65f);
         Engine.Step(0.02f);
         Assert.DoesNotContain(second, Engine.SceneObjects);
+
+        GameObject ahead = Go("Plaka3(Clone)", null, new Vector3(0, 0, 5000)), behind = Go("Plaka3(Clone)", null, new Vector3(0, 0, 2200));
+        Trigger(ahead, new Vector3(30, 10, 40)); Trigger(behind, new Vector3(30, 10, 40));
+        DriveTo(0, 3300);
+        Engine.Step(0.02f);
+        Assert.DoesNotContain(behind, Engine.SceneObjects);
+        Assert.Contains(ahead, Engine.SceneObjects);
     }
 
     [Fact]
@@ -133,8 +140,8 @@ public class RoadTests : DriveTest
         LeftWheel.rpm = 140;
         DriveTo(0, 150);
         DriveTo(0, 200);
-        Assert.Equal(275, AnaMenu.ToplamPara);
-        Assert.Equal(275, PlayerPrefs.GetInt("AnadoluBusSimulatorPara", 0));
+        Assert.Equal(250, AnaMenu.ToplamPara);
+        Assert.Equal(250, PlayerPrefs.GetInt("AnadoluBusSimulatorPara", 0));
         Assert.StartsWith("Penalty:\nYou have exceeded the speed limit", Message);
         Assert.Equal("YazarKasa", Key.audio.played.Last().name);
     }
@@ -160,7 +167,7 @@ public class RoadTests : DriveTest
         Assert.Same(light.KirmiziMatA, light.KirmiziLamba2.renderer.material);
         Assert.Same(light.YesilMatK, light.YesilLamba1.renderer.material);
         DriveTo(0, 100);
-        Assert.Equal(275, AnaMenu.ToplamPara);
+        Assert.Equal(250, AnaMenu.ToplamPara);
         Assert.Equal("Penalty:\nYou did not stop in the red light.\nYou were fined 50 Turkish Liras.", Message);
         Engine.Run(15.1f);
         Assert.Equal("Sari", light.YananIsik);
@@ -169,7 +176,7 @@ public class RoadTests : DriveTest
         Assert.Same(light.YesilMatA, light.YesilLamba2.renderer.material);
         DriveTo(0, 0);
         DriveTo(0, 100);
-        Assert.Equal(275, AnaMenu.ToplamPara);
+        Assert.Equal(250, AnaMenu.ToplamPara);
         Engine.Run(5);
         Assert.Equal("Sari", light.YananIsik);
         Engine.Run(5);
@@ -202,13 +209,13 @@ public class RoadTests : DriveTest
         Engine.Step();
 
         DriveTo(0, 100);
-        Assert.Equal(975, AnaMenu.ToplamPara);
-        Assert.Equal(975, PlayerPrefs.GetInt("AnadoluBusSimulatorPara", 0));
+        Assert.Equal(950, AnaMenu.ToplamPara);
+        Assert.Equal(950, PlayerPrefs.GetInt("AnadoluBusSimulatorPara", 0));
         Assert.StartsWith("Penalty:\nAlways drive your car on the road.", Message);
         Assert.Same(Messages.SimgeYolHata, Messages.DiyalogPenceresiSimge.texture);
 
         DriveTo(0, 200);
-        int cost = 975 - AnaMenu.ToplamPara;
+        int cost = 950 - AnaMenu.ToplamPara;
         Assert.InRange(cost, 101, 199);
         Assert.Equal(AnaMenu.ToplamPara, PlayerPrefs.GetInt("AnadoluBusSimulatorPara", 0));
         Assert.Equal($"Accident:\nYou had a traffic accident and a total of {cost} TL cost\nwas charged to you. Be more careful.", Message);

@@ -245,6 +245,7 @@ public class ServicesTests : DriveTest
 
         Click(result.OkDugmesi);
         Assert.Equal(1, Time.timeScale);
+        Click(result.OkDugmesi);
         Assert.Equal(1885, AnaMenu.ToplamPara);
         Assert.Equal((1885, 24000, 90f), (PlayerPrefs.GetInt("AnadoluBusSimulatorPara", 0), PlayerPrefs.GetInt("AnadoluBusSimulatorKm", 0), PlayerPrefs.GetFloat("AnadoluBusSimulatorBenzin", 0)));
         Engine.Run(1.9f);
