@@ -162,7 +162,7 @@ public class Ayarlar : MonoBehaviour
 				LowQ.color=new Color(0,255,0);
 				break;
 			case "MidQ":
-				AnaMenu.MesafeUzunlugu="Kisa";
+				AnaMenu.MesafeUzunlugu="Normal";
 				YolYesilKisa.texture=BosBar;
 				YolYesilOrta.texture=GreenBar;
 				YolYesilUzun.texture=BosBar;

@@ -122,7 +122,7 @@ public class MenuScreensTests : GameTest
         Assert.Equal(("Normal", "HD", 1, 1, 1, "Normal"), (AnaMenu.MesafeUzunlugu, AnaMenu.ScreenResolution, AnaMenu.DetayDaglar, AnaMenu.VideoKayit, AnaMenu.ShowTraffic, AnaMenu.KaliteAyari));
         Assert.Equal(new Color(0, 255, 0), screen.HighQ.color);
         ClickNamed("MidQ");
-        Assert.Equal(("Kisa", "SD", 1, 0, 1, "Basit"), (AnaMenu.MesafeUzunlugu, AnaMenu.ScreenResolution, AnaMenu.DetayBinalar, AnaMenu.DetayDaglar, AnaMenu.VideoKayit, AnaMenu.KaliteAyari));
+        Assert.Equal(("Normal", "SD", 1, 0, 1, "Basit"), (AnaMenu.MesafeUzunlugu, AnaMenu.ScreenResolution, AnaMenu.DetayBinalar, AnaMenu.DetayDaglar, AnaMenu.VideoKayit, AnaMenu.KaliteAyari));
         ClickNamed("LowQ");
         Assert.Equal(("Kisa", "LD", 0, 0, 0, 0), (AnaMenu.MesafeUzunlugu, AnaMenu.ScreenResolution, AnaMenu.DetayBinalar, AnaMenu.DetayInsanlar, AnaMenu.VideoKayit, AnaMenu.ShowTraffic));
         Assert.Equal(new Color(0, 255, 0), screen.LowQ.color);
