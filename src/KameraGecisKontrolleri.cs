@@ -172,6 +172,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
           // A z of 357.8 is a roll of −2.2°, the mirror of the right-rear 2.2°.
           localEulerAngles5.z = 357.8f;
           this.KameraLRear.transform.localEulerAngles = localEulerAngles5;
+          this.KameraLRear.fieldOfView = 60f;
           this.KameraKokpit.fieldOfView = 60f;
         }
         ++index;

@@ -192,7 +192,7 @@ public class KameraKontrol : MonoBehaviour
 								HareketYonuX = 0;
 								HareketYonuY = 0;
 							}
-							if ((!(transform.localEulerAngles.y <= 300)))
+							else if ((!(transform.localEulerAngles.y <= 300)))
 							{
 								if ((!(transform.localEulerAngles.y >= 359.99f)))
 								{
@@ -222,7 +222,7 @@ public class KameraKontrol : MonoBehaviour
 								HareketYonuX = 0;
 								HareketYonuY = 0;
 							}
-							if ((!(transform.localEulerAngles.x <= 300)))
+							else if ((!(transform.localEulerAngles.x <= 300)))
 							{
 								if ((!(transform.localEulerAngles.x >= 359.99f)))
 								{

@@ -141,7 +141,7 @@ public class KameraKontrolGaleri : MonoBehaviour
 								HareketYonuX = 0;
 								HareketYonuY = 0;
 							}
-							if ((!(transform.localEulerAngles.y <= 300)))
+							else if ((!(transform.localEulerAngles.y <= 300)))
 							{
 								if ((!(transform.localEulerAngles.y >= 359.99f)))
 								{
@@ -170,7 +170,7 @@ public class KameraKontrolGaleri : MonoBehaviour
 								HareketYonuX = 0;
 								HareketYonuY = 0;
 							}
-							if ((!(transform.localEulerAngles.x <= 300)))
+							else if ((!(transform.localEulerAngles.x <= 300)))
 							{
 								if ((!(transform.localEulerAngles.x >= 359.99f)))
 								{

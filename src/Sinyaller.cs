@@ -31,6 +31,10 @@ public class Sinyaller : MonoBehaviour
     public static bool SagaSinyal;
     private float lastClickTime;
     public float catchTime;
+    /// <summary>
+    /// A click seen in Update, used by the next physics step, so that none is missed or seen twice.
+    /// </summary>
+    private bool Tiklandi;
     public Sinyaller()
     {
         NesneKimligi = "YOK";
@@ -55,9 +59,8 @@ public class Sinyaller : MonoBehaviour
         if (is3d == true && Kamera.enabled == true)
         {
             Ray ray = Kamera.ScreenPointToRay(Input.mousePosition);
-            // GetMouseButtonDown is checked in FixedUpdate, so a click can be missed or seen on
-            // more than one step, depending on how fixed steps line up with frames.
-            if (Physics.Raycast(ray, out hit) && Input.GetMouseButtonDown(0))
+            // The click is the one Update kept since the last physics step.
+            if (Physics.Raycast(ray, out hit) && Tiklandi)
             {
                 // DokunmaTipi 0 acts on taps at least catchTime apart; DokunmaTipi 1 acts only on
                 // a second tap within catchTime. The click time is stored either way.
@@ -74,6 +77,7 @@ public class Sinyaller : MonoBehaviour
                 lastClickTime = Time.time;
             }
         }
+        Tiklandi = false;
         if (DortlulerAcikmi == true)
         {
             // An 80-step cycle: lamps off while Sayac is 1 to 39, on while 41 to 79, and the tick
@@ -161,6 +165,13 @@ public class Sinyaller : MonoBehaviour
                 SagArkaSinyalLambasi.enabled = false;
             }
         }
+    }
+
+
+    public virtual void Update()
+    {
+        if (Input.GetMouseButtonDown(0))
+            Tiklandi = true;
     }
 
 

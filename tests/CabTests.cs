@@ -16,10 +16,12 @@ public class CabTests : DriveTest
         return s;
     }
 
+    /// <summary>A click on a 3D cab button, then the physics step after it, where the signal buttons take the click.</summary>
     void Press(string collider)
     {
         Engine.Run(0.6f);
         Input.SetMouse(ScreenPoint(Cab, Engine.SceneObjects.First(g => g.name == collider && g.GetComponent<Collider>() != null).transform.position), true);
+        Engine.Step(0.02f);
         Engine.Step(0.02f);
     }
 
@@ -114,7 +116,7 @@ public class CabTests : DriveTest
         Assert.True(Klima.KlimaAcikmi);
         Assert.StartsWith("Information:\nYou should keep the bus between 25-35 degrees", Message);
         Engine.Run(1, 0.02f);
-        Assert.Equal(20 - 0.05f, IklimVeKonumlandirma.HavaSicakligi, 3);
+        Assert.Equal(20 - 0.051f, IklimVeKonumlandirma.HavaSicakligi, 3);
         Assert.Equal("20", aircon.KlimaDerece.text);
 
         Press("MedyaFM");
@@ -171,6 +173,12 @@ public class CabTests : DriveTest
         Assert.False(Isiklar.FarlarAcikmi);
         Click(Cab, GameObject.Find("FarlarBn").GetComponent<Collider>());
         Assert.True(Isiklar.FarlarAcikmi);
+
+        Engine.Run(0.6f);
+        Input.SetMouse(ScreenPoint(Cab, GameObject.Find("DortlulerDugmesi").transform.position), true);
+        Engine.Step(0.04f);
+        Engine.Step(0.02f);
+        Assert.False(Sinyaller.DortlulerAcikmi);
     }
 
     [Fact]
