@@ -78,7 +78,7 @@ public class AnaMenu : UnityEngine.MonoBehaviour {
 			// LogoGosterimi is static, so it survives scene reloads. The splash therefore shows
 			// only on the first menu load of a run, not when returning from other scenes.
 			if (!AnaMenu.LogoGosterimi) {
-				(this.dravevelLogo as UnityEngine.Behaviour).enabled = true;
+				this.dravevelLogo.enabled = true;
 				// The logo holds for 5 seconds. It then darkens by 0.05 per channel every 0.1
 				// seconds, from 0.5 down to 0, so the fade takes about 1.25 seconds in all.
 				yield return new UnityEngine.WaitForSeconds(5);
@@ -104,7 +104,7 @@ public class AnaMenu : UnityEngine.MonoBehaviour {
 				yield return new UnityEngine.WaitForSeconds(0.1f);
 				this.dravevelLogo.color = new UnityEngine.Color(0, 0, 0);
 				yield return new UnityEngine.WaitForSeconds(0.25f);
-				(this.dravevelLogo as UnityEngine.Behaviour).enabled = false;
+				this.dravevelLogo.enabled = false;
 				// This is set only after the fade finishes, so leaving the scene mid-fade lets the
 				// logo play again next time.
 				AnaMenu.LogoGosterimi = true;
@@ -199,17 +199,17 @@ public class AnaMenu : UnityEngine.MonoBehaviour {
 		// The exit dialog is three textures, the panel and two buttons, shown and hidden together.
 		// "BnExitNo" must disable the same three that "ExitGame" enables.
 		case "ExitGame":
-			(this.ExitMenu as UnityEngine.Behaviour).enabled = true;
-			(this.ExitBnYes as UnityEngine.Behaviour).enabled = true;
-			(this.ExitBnNo as UnityEngine.Behaviour).enabled = true;
+			this.ExitMenu.enabled = true;
+			this.ExitBnYes.enabled = true;
+			this.ExitBnNo.enabled = true;
 			break;
 		case "BnExitYes":
 			UnityEngine.Application.Quit();
 			break;
 		case "BnExitNo":
-			(this.ExitMenu as UnityEngine.Behaviour).enabled = false;
-			(this.ExitBnYes as UnityEngine.Behaviour).enabled = false;
-			(this.ExitBnNo as UnityEngine.Behaviour).enabled = false;
+			this.ExitMenu.enabled = false;
+			this.ExitBnYes.enabled = false;
+			this.ExitBnNo.enabled = false;
 			break;
 		}
 	}

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 [Serializable]
 public class GazPedal : MonoBehaviour {
@@ -161,7 +159,7 @@ public class GazPedal : MonoBehaviour {
                 {
                     GazBasikmi = true;
                     BasanParmak = t.fingerId;
-                    GazPedali.texture = (Texture2D)(BnGazB);
+                    GazPedali.texture = BnGazB;
                     SetEulerX(GazModel, 34);
                     SetEulerY(GazModel, 0);
                     SetEulerZ(GazModel, 0);
@@ -184,13 +182,13 @@ public class GazPedal : MonoBehaviour {
                             StartCoroutine(AracStopEdiyor());
                             if (AnaMenu.WLanguage == "English")
                             {
-                                AnahtarModeli.SendMessage("MesajVer", (object)"Error:\nYour car has a lot of damage.\nYou must go to Car Service");
-                                AnahtarModeli.SendMessage("SimgeGoster", (object)"Tamir");
+                                AnahtarModeli.SendMessage("MesajVer", "Error:\nYour car has a lot of damage.\nYou must go to Car Service");
+                                AnahtarModeli.SendMessage("SimgeGoster", "Tamir");
                             }
                             else
                             {
-                                AnahtarModeli.SendMessage("MesajVer", (object)"Hata:\nAracinizin motor ve diger parcalari hasarli.\nAcilen tamirciye gidip aracinizi tamir ettirin.");
-                                AnahtarModeli.SendMessage("SimgeGoster", (object)"Tamir");
+                                AnahtarModeli.SendMessage("MesajVer", "Hata:\nAracinizin motor ve diger parcalari hasarli.\nAcilen tamirciye gidip aracinizi tamir ettirin.");
+                                AnahtarModeli.SendMessage("SimgeGoster", "Tamir");
                             }
                             FrontLeftWheel.brakeTorque = 30;
                             FrontRightWheel.brakeTorque = 30;
@@ -225,13 +223,13 @@ public class GazPedal : MonoBehaviour {
                             StartCoroutine(AracStopEdiyor());
                             if (AnaMenu.WLanguage == "English")
                             {
-                                AnahtarModeli.SendMessage("MesajVer", (object)"Error: The movement of the standing vehicle only \n(1). Gear and (r) reverse gear. Selected gear not \nenough for engine start.");
-                                AnahtarModeli.SendMessage("SimgeGoster", (object)"Vites");
+                                AnahtarModeli.SendMessage("MesajVer", "Error: The movement of the standing vehicle only \n(1). Gear and (r) reverse gear. Selected gear not \nenough for engine start.");
+                                AnahtarModeli.SendMessage("SimgeGoster", "Vites");
                             }
                             else
                             {
-                                AnahtarModeli.SendMessage("MesajVer", (object)"Hata: Duran aracin kalkisini sadece (1).vites ve \n(R) geri vites ile saglayabilirsiniz.\nSecili vitesin motor devri araci kaldirmaya yetmez");
-                                AnahtarModeli.SendMessage("SimgeGoster", (object)"Vites");
+                                AnahtarModeli.SendMessage("MesajVer", "Hata: Duran aracin kalkisini sadece (1).vites ve \n(R) geri vites ile saglayabilirsiniz.\nSecili vitesin motor devri araci kaldirmaya yetmez");
+                                AnahtarModeli.SendMessage("SimgeGoster", "Vites");
                             }
                             PlayerCar_Script.IleriGeriYonu = 0;
                             FrontLeftWheel.brakeTorque = 10;
@@ -262,13 +260,13 @@ public class GazPedal : MonoBehaviour {
                         StartCoroutine(AracStopEdiyor());
                         if (AnaMenu.WLanguage == "English")
                         {
-                            AnahtarModeli.SendMessage("MesajVer", (object)"Error:\nYour bus's handbrake is locked.\nUnlock the handbrake and try again");
-                            AnahtarModeli.SendMessage("SimgeGoster", (object)"ElFreni");
+                            AnahtarModeli.SendMessage("MesajVer", "Error:\nYour bus's handbrake is locked.\nUnlock the handbrake and try again");
+                            AnahtarModeli.SendMessage("SimgeGoster", "ElFreni");
                         }
                         else
                         {
-                            AnahtarModeli.SendMessage("MesajVer", (object)"Hata:\nAracinizin el freni kilitli\nEl frenini indirip tekrar deneyin.");
-                            AnahtarModeli.SendMessage("SimgeGoster", (object)"ElFreni");
+                            AnahtarModeli.SendMessage("MesajVer", "Hata:\nAracinizin el freni kilitli\nEl frenini indirip tekrar deneyin.");
+                            AnahtarModeli.SendMessage("SimgeGoster", "ElFreni");
                         }
                     }
                 }
@@ -277,7 +275,7 @@ public class GazPedal : MonoBehaviour {
                 // it.
                 if (GazBasikmi == tw)
                 {
-                    GazPedali.texture = (Texture2D)(BnGazA);
+                    GazPedali.texture = BnGazA;
                     SetEulerX(GazModel, 0);
                     SetEulerY(GazModel, 0);
                     SetEulerZ(GazModel, 0);

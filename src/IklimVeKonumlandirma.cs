@@ -105,7 +105,7 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 		{
 			// Range(0, 8) yields 0..7, so every branch below can be reached. Gunduz2 and Gunduz8
 			// are left out of rain, and those two skies only appear in normal or windy weather.
-			int num = (int)UnityEngine.Mathf.Round((float)UnityEngine.Random.Range(0, 8));
+			int num = (int)UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 8));
 			int num2 = num;
 			if (num2 == 0)
 			{
@@ -169,7 +169,7 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 		else if (s == "Kar")
 		{
 			// Range(0, 3) yields 0..2, so snow only gets the Gunduz1, Gunduz4 and Gunduz5 skies.
-			int num3 = (int)UnityEngine.Mathf.Round((float)UnityEngine.Random.Range(0, 3));
+			int num3 = (int)UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 3));
 			int num4 = num3;
 			if (num4 == 0)
 			{
@@ -200,7 +200,7 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 		if (LevelSelect.HavaDurumu == "Normal" || LevelSelect.HavaDurumu == "Ruzgar")
 		{
 			// Range(0, 10) yields 0..9, which covers all ten daytime skies.
-			int num5 = (int)UnityEngine.Mathf.Round((float)UnityEngine.Random.Range(0, 10));
+			int num5 = (int)UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 10));
 			int num6 = num5;
 			if (num6 == 0)
 			{
@@ -282,7 +282,7 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void GeceOlustur()
 	{
-		int num = (int)UnityEngine.Mathf.Round((float)UnityEngine.Random.Range(0, 10));
+		int num = (int)UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 10));
 		int num2 = num;
 		if (num2 == 0)
 		{
@@ -426,7 +426,7 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void CimenDurumu()
 	{
-		int num = (int)UnityEngine.Mathf.Round((float)UnityEngine.Random.Range(0, 2));
+		int num = (int)UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 2));
 		if (num == 0)
 		{
 			CimenMateryal.SetTexture("_MainTex", (UnityEngine.Texture)UnityEngine.Resources.Load("ZeminYesil", typeof(UnityEngine.Texture)));

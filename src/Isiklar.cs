@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 [Serializable]
 public class Isiklar : MonoBehaviour {
@@ -75,7 +74,7 @@ public class Isiklar : MonoBehaviour {
         bool iz = true;
         // Toggles work only while the engine runs. The hit collider name must match this
         // instance's own id, so one click toggles only its own button.
-        if (((Object)hit.collider).name == "FarlarBn" && KontakAnahtari.MotorCalisiyormu == iz && NesneKimligi == "FarDugmesi")
+        if (hit.collider.name == "FarlarBn" && KontakAnahtari.MotorCalisiyormu == iz && NesneKimligi == "FarDugmesi")
         {
             if (!FarlarAcikmi)
             {
@@ -86,7 +85,7 @@ public class Isiklar : MonoBehaviour {
                 SagFarYanan.enabled = true;
                 SolFarArka.enabled = true;
                 SagFarArka.enabled = true;
-                ((Component)this).audio.PlayOneShot(DugmeSesi);
+                audio.PlayOneShot(DugmeSesi);
                 // The headlight switch is shown by tilting the button. The other two buttons are
                 // shown by sinking it 0.004 when off.
                 SetDugmeEulerX(18.5f);
@@ -100,28 +99,28 @@ public class Isiklar : MonoBehaviour {
                 SagFarYanan.enabled = false;
                 SolFarArka.enabled = false;
                 SagFarArka.enabled = false;
-                ((Component)this).audio.PlayOneShot(DugmeSesi);
+                audio.PlayOneShot(DugmeSesi);
                 SetDugmeEulerX(0);
             }
         }
-        if (((Object)hit.collider).name == "KokpitBn" && KontakAnahtari.MotorCalisiyormu == iz && NesneKimligi == "KokpitDugmesi")
+        if (hit.collider.name == "KokpitBn" && KontakAnahtari.MotorCalisiyormu == iz && NesneKimligi == "KokpitDugmesi")
         {
             if (!KokpitIsigiAcikmi)
             {
                 KokpitIsigiAcikmi = true;
                 KokpitIsigi.enabled = true;
-                ((Component)this).audio.PlayOneShot(DugmeSesi);
+                audio.PlayOneShot(DugmeSesi);
                 SetDugmePositionY(0);
             }
             else
             {
                 KokpitIsigiAcikmi = false;
                 KokpitIsigi.enabled = false;
-                ((Component)this).audio.PlayOneShot(DugmeSesi);
+                audio.PlayOneShot(DugmeSesi);
                 SetDugmePositionY(0.004f);
             }
         }
-        if (((Object)hit.collider).name == "KabinBn" && KontakAnahtari.MotorCalisiyormu == iz && NesneKimligi == "KabinDugmesi")
+        if (hit.collider.name == "KabinBn" && KontakAnahtari.MotorCalisiyormu == iz && NesneKimligi == "KabinDugmesi")
         {
             if (!KabinIsigiAcikmi)
             {
@@ -129,7 +128,7 @@ public class Isiklar : MonoBehaviour {
                 KabinIsigi1.enabled = true;
                 KabinIsigi2.enabled = true;
                 KabinIsigi3.enabled = true;
-                ((Component)this).audio.PlayOneShot(DugmeSesi);
+                audio.PlayOneShot(DugmeSesi);
                 SetDugmePositionY(0);
             }
             else
@@ -138,7 +137,7 @@ public class Isiklar : MonoBehaviour {
                 KabinIsigi1.enabled = false;
                 KabinIsigi2.enabled = false;
                 KabinIsigi3.enabled = false;
-                ((Component)this).audio.PlayOneShot(DugmeSesi);
+                audio.PlayOneShot(DugmeSesi);
                 SetDugmePositionY(0.004f);
             }
         }

@@ -58,12 +58,12 @@ public class IstatistikDiyalog : UnityEngine.MonoBehaviour
 		string s = NesneKimligi;
 		if (s == "IstatistikButonu")
 		{
-			((UnityEngine.Behaviour)de).enabled = true;
-			((UnityEngine.Behaviour)IstatistikKapat).enabled = true;
-			((UnityEngine.Behaviour)IstatistikBaslik).enabled = true;
-			((UnityEngine.Behaviour)IstatistikKumanya).enabled = true;
-			((UnityEngine.Behaviour)IstatistikYolcu).enabled = true;
-			((UnityEngine.Behaviour)IstatistikBenzin).enabled = true;
+			de.enabled = true;
+			IstatistikKapat.enabled = true;
+			IstatistikBaslik.enabled = true;
+			IstatistikKumanya.enabled = true;
+			IstatistikYolcu.enabled = true;
+			IstatistikBenzin.enabled = true;
 			// The capacities 250 service items, 54 passengers and 200 litres are fixed in the
 			// text. The live values are appended after them.
 			if (AnaMenu.WLanguage == "English")
@@ -83,12 +83,12 @@ public class IstatistikDiyalog : UnityEngine.MonoBehaviour
 		}
 		else if (s == "IstatistikKapat")
 		{
-			((UnityEngine.Behaviour)de).enabled = false;
-			((UnityEngine.Behaviour)IstatistikKapat).enabled = false;
-			((UnityEngine.Behaviour)IstatistikBaslik).enabled = false;
-			((UnityEngine.Behaviour)IstatistikKumanya).enabled = false;
-			((UnityEngine.Behaviour)IstatistikYolcu).enabled = false;
-			((UnityEngine.Behaviour)IstatistikBenzin).enabled = false;
+			de.enabled = false;
+			IstatistikKapat.enabled = false;
+			IstatistikBaslik.enabled = false;
+			IstatistikKumanya.enabled = false;
+			IstatistikYolcu.enabled = false;
+			IstatistikBenzin.enabled = false;
 		}
 		else if (s == "MarketSatinAl")
 		{
@@ -103,13 +103,13 @@ public class IstatistikDiyalog : UnityEngine.MonoBehaviour
 				UnityEngine.PlayerPrefs.SetInt("AnadoluBusSimulatorIkramSayisi", AnaMenu.IkramSayisi);
 				AnaMenu.ToplamPara -= num;
 				UnityEngine.PlayerPrefs.SetInt("AnadoluBusSimulatorPara", AnaMenu.ToplamPara);
-				((UnityEngine.Behaviour)MarketDialog).enabled = false;
-				((UnityEngine.Behaviour)MarketBaslik).enabled = false;
-				((UnityEngine.Behaviour)MarketMevcutSayi).enabled = false;
-				((UnityEngine.Behaviour)MarketGerekliSayi).enabled = false;
-				((UnityEngine.Behaviour)MarketToplamFiyat).enabled = false;
-				((UnityEngine.Behaviour)MarketYes).enabled = false;
-				((UnityEngine.Behaviour)MarketNo).enabled = false;
+				MarketDialog.enabled = false;
+				MarketBaslik.enabled = false;
+				MarketMevcutSayi.enabled = false;
+				MarketGerekliSayi.enabled = false;
+				MarketToplamFiyat.enabled = false;
+				MarketYes.enabled = false;
+				MarketNo.enabled = false;
 				SesObjesi.audio.PlayOneShot(KasaSesi);
 				// Waiting one second lets the till sound start before AlisverisYeri is destroyed.
 				// After that the shop cannot be used again in this scene.
@@ -131,24 +131,24 @@ public class IstatistikDiyalog : UnityEngine.MonoBehaviour
 					KontakAnahtari.SendMessage("MesajVer", "Hata:\nZaten yeterli servis yiyecek ve iceceginiz var.");
 					KontakAnahtari.SendMessage("SimgeGoster", "Bilgi");
 				}
-				((UnityEngine.Behaviour)MarketDialog).enabled = false;
-				((UnityEngine.Behaviour)MarketBaslik).enabled = false;
-				((UnityEngine.Behaviour)MarketMevcutSayi).enabled = false;
-				((UnityEngine.Behaviour)MarketGerekliSayi).enabled = false;
-				((UnityEngine.Behaviour)MarketToplamFiyat).enabled = false;
-				((UnityEngine.Behaviour)MarketYes).enabled = false;
-				((UnityEngine.Behaviour)MarketNo).enabled = false;
+				MarketDialog.enabled = false;
+				MarketBaslik.enabled = false;
+				MarketMevcutSayi.enabled = false;
+				MarketGerekliSayi.enabled = false;
+				MarketToplamFiyat.enabled = false;
+				MarketYes.enabled = false;
+				MarketNo.enabled = false;
 			}
 		}
 		else if (s == "MarketIptal")
 		{
-			((UnityEngine.Behaviour)MarketDialog).enabled = false;
-			((UnityEngine.Behaviour)MarketBaslik).enabled = false;
-			((UnityEngine.Behaviour)MarketMevcutSayi).enabled = false;
-			((UnityEngine.Behaviour)MarketGerekliSayi).enabled = false;
-			((UnityEngine.Behaviour)MarketToplamFiyat).enabled = false;
-			((UnityEngine.Behaviour)MarketYes).enabled = false;
-			((UnityEngine.Behaviour)MarketNo).enabled = false;
+			MarketDialog.enabled = false;
+			MarketBaslik.enabled = false;
+			MarketMevcutSayi.enabled = false;
+			MarketGerekliSayi.enabled = false;
+			MarketToplamFiyat.enabled = false;
+			MarketYes.enabled = false;
+			MarketNo.enabled = false;
 		}
 	}
 
@@ -158,13 +158,13 @@ public class IstatistikDiyalog : UnityEngine.MonoBehaviour
 		// checked, not what entered.
 		if (NesneKimligi == "MarketSepeti")
 		{
-			((UnityEngine.Behaviour)MarketDialog).enabled = true;
-			((UnityEngine.Behaviour)MarketBaslik).enabled = true;
-			((UnityEngine.Behaviour)MarketMevcutSayi).enabled = true;
-			((UnityEngine.Behaviour)MarketGerekliSayi).enabled = true;
-			((UnityEngine.Behaviour)MarketToplamFiyat).enabled = true;
-			((UnityEngine.Behaviour)MarketYes).enabled = true;
-			((UnityEngine.Behaviour)MarketNo).enabled = true;
+			MarketDialog.enabled = true;
+			MarketBaslik.enabled = true;
+			MarketMevcutSayi.enabled = true;
+			MarketGerekliSayi.enabled = true;
+			MarketToplamFiyat.enabled = true;
+			MarketYes.enabled = true;
+			MarketNo.enabled = true;
 			// Needed items and price use the same number because each item costs 1 TL. For
 			// example, 250 − 180 = 70 items for 70 TL. If stock is above 250, this number is
 			// negative and is shown as it is.

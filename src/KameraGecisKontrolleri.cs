@@ -47,15 +47,15 @@ public class KameraGecisKontrolleri : MonoBehaviour
         // The bus's world z above 0 is the highway test, both here and for the right-rear view.
         // The palette shows KameraPalet when it holds and KameraPaletKilit otherwise. This runs
         // only for frames that have touches, so the texture is stale until the screen is touched.
-        if ((double) this.Otobus.transform.position.z > 0.0)
-          this.KameraPaleti.texture = (Texture) this.KameraPalet;
+        if (this.Otobus.transform.position.z > 0)
+          this.KameraPaleti.texture = this.KameraPalet;
         else
-          this.KameraPaleti.texture = (Texture) this.KameraPaletKilit;
+          this.KameraPaleti.texture = this.KameraPaletKilit;
         // A tap counts when the finger lifts (Ended) or the touch is cancelled, and only if that
         // touch lies inside this icon. Pressing down alone never opens the palette. Each
         // qualifying touch in the same frame runs the body again, but every write here is
         // idempotent.
-        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest((Vector3) touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest((Vector3) touch.position))
+        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
           // The palette background and all eight entries are enabled together. KameraPaletiniGizle
           // turns off exactly the same set, and the two must stay in step.
@@ -82,7 +82,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
       {
         Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
-        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest((Vector3) touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest((Vector3) touch.position))
+        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
           // Every camera is switched off first and only the chosen one is switched back on.
           // Reversing these two steps would leave more than one view rendering.
@@ -117,7 +117,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
       {
         Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
-        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest((Vector3) touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest((Vector3) touch.position))
+        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
           this.TumKameralariKapat();
           this.KameraPaletiniGizle();
@@ -156,7 +156,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
       {
         Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
-        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest((Vector3) touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest((Vector3) touch.position))
+        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
           this.TumKameralariKapat();
           this.KameraPaletiniGizle();
@@ -185,11 +185,11 @@ public class KameraGecisKontrolleri : MonoBehaviour
       {
         Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
-        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest((Vector3) touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest((Vector3) touch.position))
+        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
           // The right-rear view is refused unless the bus is at z > 0. In that case no camera
           // changes and the current view stays active.
-          if ((double) this.Otobus.transform.position.z > 0.0)
+          if (this.Otobus.transform.position.z > 0)
           {
             this.TumKameralariKapat();
             this.KameraPaletiniGizle();
@@ -219,13 +219,13 @@ public class KameraGecisKontrolleri : MonoBehaviour
             // there handles MesajVer or SimgeGoster.
             if (AnaMenu.WLanguage == "English")
             {
-              this.KontakAnahtari.SendMessage("MesajVer", (object) "Information:\nFollow-up camera only works on highway");
-              this.KontakAnahtari.SendMessage("SimgeGoster", (object) "Bilgi");
+              this.KontakAnahtari.SendMessage("MesajVer", "Information:\nFollow-up camera only works on highway");
+              this.KontakAnahtari.SendMessage("SimgeGoster", "Bilgi");
             }
             else
             {
-              this.KontakAnahtari.SendMessage("MesajVer", (object) "Bilgi:\nTakip kamerasi sadece otoyolda calisir");
-              this.KontakAnahtari.SendMessage("SimgeGoster", (object) "Bilgi");
+              this.KontakAnahtari.SendMessage("MesajVer", "Bilgi:\nTakip kamerasi sadece otoyolda calisir");
+              this.KontakAnahtari.SendMessage("SimgeGoster", "Bilgi");
             }
           }
         }
@@ -239,7 +239,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
       {
         Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
-        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest((Vector3) touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest((Vector3) touch.position))
+        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
           this.TumKameralariKapat();
           this.KameraPaletiniGizle();
@@ -277,7 +277,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
       {
         Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
-        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest((Vector3) touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest((Vector3) touch.position))
+        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
           this.TumKameralariKapat();
           this.KameraPaletiniGizle();
@@ -305,7 +305,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
       {
         Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
-        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest((Vector3) touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest((Vector3) touch.position))
+        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
           this.TumKameralariKapat();
           this.KameraPaletiniGizle();
@@ -333,7 +333,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
       {
         Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
-        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest((Vector3) touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest((Vector3) touch.position))
+        if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
           this.TumKameralariKapat();
           this.KameraPaletiniGizle();

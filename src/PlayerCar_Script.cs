@@ -12,7 +12,7 @@ public class PlayerCar_Script : MonoBehaviour
     public float EngineTorque;
     public float MaxEngineRPM;
     public float MinEngineRPM;
-    private float EngineRPM = (float)0;
+    private float EngineRPM = 0;
     [NonSerialized]
     public static int IleriGeriYonu;
     [NonSerialized]
@@ -34,9 +34,9 @@ public class PlayerCar_Script : MonoBehaviour
     public GameObject KayitDugmesiDortlulerde;
     public PlayerCar_Script()
     {
-        EngineTorque = (float)230;
-        MaxEngineRPM = (float)2500;
-        MinEngineRPM = (float)1000;
+        EngineTorque = 230;
+        MaxEngineRPM = 2500;
+        MinEngineRPM = 1000;
     }
 
 
@@ -48,17 +48,17 @@ public class PlayerCar_Script : MonoBehaviour
     {
         IleriGeriYonu = 0;
         MotorGecerliVites = 0;
-        FrontLeftWheel.brakeTorque = (float)10;
-        FrontRightWheel.brakeTorque = (float)10;
+        FrontLeftWheel.brakeTorque = 10;
+        FrontRightWheel.brakeTorque = 10;
         // Adds the offset to the centre of mass Unity computed, moving it 0.75 down and 0.25
         // forward in local space to lower the tipping point; each call stacks another offset.
-        this.GetComponent<Rigidbody>().centerOfMass = this.GetComponent<Rigidbody>().centerOfMass + new Vector3((float)0, -0.75f, 0.25f);
+        this.GetComponent<Rigidbody>().centerOfMass = this.GetComponent<Rigidbody>().centerOfMass + new Vector3(0, -0.75f, 0.25f);
         OtobusMateryali.SetTexture("_MainTex", (Texture)Resources.Load(AnaMenu.OtobusMateryalAdi, typeof(Texture)));
         // Called at start and again after each crash, so damage already counted in
         // AnaMenu.HasarSayisi shows as soon as the scene loads.
         HasarKontrol();
         OtobusuKonumlandir();
-        yield return new WaitForSeconds((float)1);
+        yield return new WaitForSeconds(1);
         if (AnaMenu.VideoKayit == 1)
             KayitDugmesiDortlulerde.SendMessage("Kaydet");
     }
@@ -86,15 +86,15 @@ public class PlayerCar_Script : MonoBehaviour
         {
             // Torque divides by the gear ratio and is signed by IleriGeriYonu, so a direction of 0
             // gives zero drive torque. Example: 230 / 2 * 1 = 115.
-            FrontLeftWheel.motorTorque = (float)(EngineTorque / GearRatio[MotorGecerliVites] * IleriGeriYonu);
-            FrontRightWheel.motorTorque = (float)(EngineTorque / GearRatio[MotorGecerliVites] * IleriGeriYonu);
+            FrontLeftWheel.motorTorque = EngineTorque / GearRatio[MotorGecerliVites] * IleriGeriYonu;
+            FrontRightWheel.motorTorque = EngineTorque / GearRatio[MotorGecerliVites] * IleriGeriYonu;
         }
         // Runs after the block above and overwrites its torque with the opposite sign while
         // reverse is selected.
         if (VitesGecisi.GecerliVites == "R")
         {
-            FrontLeftWheel.motorTorque = (float)(EngineTorque / GearRatio[MotorGecerliVites] * -IleriGeriYonu);
-            FrontRightWheel.motorTorque = (float)(EngineTorque / GearRatio[MotorGecerliVites] * -IleriGeriYonu);
+            FrontLeftWheel.motorTorque = EngineTorque / GearRatio[MotorGecerliVites] * -IleriGeriYonu;
+            FrontRightWheel.motorTorque = EngineTorque / GearRatio[MotorGecerliVites] * -IleriGeriYonu;
         }
         // Tilt steering: full sideways tilt (acceleration.x of 1) gives 20 * 2.5 = 50 degrees, and
         // the sign follows the tilt.
@@ -144,11 +144,11 @@ public class PlayerCar_Script : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider Nesne)
     {
-        if ((Nesne).tag == "Arabalar")
+        if (Nesne.tag == "Arabalar")
         {
             // Random.Range with int bounds excludes the top value, so the fine falls between 101
             // and 199.
-            int HasarMasrafi = (int)Mathf.Round((float)UnityEngine.Random.Range(101, 200));
+            int HasarMasrafi = (int)Mathf.Round(UnityEngine.Random.Range(101, 200));
             if (AnaMenu.WLanguage == "English")
             {
                 AnahtarModeli.SendMessage("MesajVer", "Accident:\nYou had a traffic accident and a total of " + HasarMasrafi + " TL cost\nwas charged to you. Be more careful.");
@@ -168,7 +168,7 @@ public class PlayerCar_Script : MonoBehaviour
             HasarKontrol();
         }
         // A wall hit adds to the crash count and saves it, but charges no fine.
-        if ((Nesne).tag == "Duvar")
+        if (Nesne.tag == "Duvar")
         {
             AnaMenu.HasarSayisi = AnaMenu.HasarSayisi + 1;
             PlayerPrefs.SetInt("AnadoluBusSimulatorHasar", AnaMenu.HasarSayisi);
@@ -184,7 +184,7 @@ public class PlayerCar_Script : MonoBehaviour
     {
         // With int bounds Random.Range(0, 5) returns 0 to 4, one value for each of the five crash
         // clips.
-        int KazaRnd = (int)Mathf.Round((float)UnityEngine.Random.Range(0, 5));
+        int KazaRnd = (int)Mathf.Round(UnityEngine.Random.Range(0, 5));
         int SesNo = KazaRnd;
         if (SesNo == 0)
             Korna.GetComponent<AudioSource>().PlayOneShot(KazaSesi0);
@@ -197,7 +197,7 @@ public class PlayerCar_Script : MonoBehaviour
         else if (SesNo == 4)
             Korna.GetComponent<AudioSource>().PlayOneShot(KazaSesi4);
         // The body sound plays one second after the crash clip.
-        yield return new WaitForSeconds((float)1);
+        yield return new WaitForSeconds(1);
         Korna.GetComponent<AudioSource>().PlayOneShot(KasaSesi);
     }
 
@@ -206,9 +206,9 @@ public class PlayerCar_Script : MonoBehaviour
     {
         // The int range 0..7 gives positions 0 to 6, all handled by the switch, so the default
         // return is reached only if the range changes.
-        int OtobusPozisyonu = (int)Mathf.Round((float)UnityEngine.Random.Range(0, 7));
+        int OtobusPozisyonu = (int)Mathf.Round(UnityEngine.Random.Range(0, 7));
         // Range(0, 2) returns 0 or 1, so the bus faces either 0 or 180 degrees.
-        int OtobusAcisi = (int)Mathf.Round((float)UnityEngine.Random.Range(0, 2));
+        int OtobusAcisi = (int)Mathf.Round(UnityEngine.Random.Range(0, 2));
         float OtobusGiris;
         OtobusGiris = default(float);
         if (OtobusAcisi == 0)

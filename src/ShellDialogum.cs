@@ -70,7 +70,7 @@ public class ShellDialogum : MonoBehaviour
 			AnaMenu.ToplamBenzinMiktari = 200f;
 			// The money total is an int and can go below zero here, since nothing compares it with
 			// c.
-			AnaMenu.ToplamPara = (int)((float)AnaMenu.ToplamPara - c);
+			AnaMenu.ToplamPara = (int)(AnaMenu.ToplamPara - c);
 			v = 200f - AnaMenu.ToplamBenzinMiktari;
 			c = v * 4f;
 			BenzinDialog.enabled = false;

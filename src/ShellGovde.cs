@@ -7,6 +7,6 @@ public class ShellGovde : MonoBehaviour
 	public virtual void Start()
 	{
 		// The integer Range excludes its upper bound, so the pump slot is 0 to 4.
-		ShellKlonlayici.BenzinYeri = (int)Mathf.Round((float)UnityEngine.Random.Range(0, 5));
+		ShellKlonlayici.BenzinYeri = (int)Mathf.Round(UnityEngine.Random.Range(0, 5));
 	}
 }

@@ -44,7 +44,7 @@ public class ShellKlonlayici : MonoBehaviour
 	{
 		// The value runs from 0 to 24, but KlonOlustur only spawns for 0 to 12, so roughly half of
 		// the spots that get no pump stay empty.
-		KlonTipi = (int)Mathf.Round((float)UnityEngine.Random.Range(0, 25));
+		KlonTipi = (int)Mathf.Round(UnityEngine.Random.Range(0, 25));
 		// The wait gives ShellGovde.Start time to pick BenzinYeri, because a value read before
 		// that may still be the default 0.
 		yield return new WaitForSeconds(1f);

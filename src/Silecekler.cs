@@ -66,7 +66,7 @@ public class Silecekler : MonoBehaviour
 
     public virtual void Algilayici()
     {
-        if ((hit.collider).name == "SileceklerBn" && KontakAnahtari.MotorCalisiyormu == true && NesneKimligi == "Silecekler")
+        if (hit.collider.name == "SileceklerBn" && KontakAnahtari.MotorCalisiyormu == true && NesneKimligi == "Silecekler")
         {
             if (SileceklerAcikmi == false)
             {
@@ -74,7 +74,7 @@ public class Silecekler : MonoBehaviour
                 SileceklerButonu.GetComponent<AudioSource>().Play();
                 SilecekModeli.GetComponent<Animation>().Play("SilecekSil");
                 // The speed is set right after Play, so the wipe runs at 1.3 times normal speed.
-                SilecekModeli.GetComponent<Animation>()["SilecekSil"].speed = (float)1.3f;
+                SilecekModeli.GetComponent<Animation>()["SilecekSil"].speed = 1.3f;
                 string Hava = LevelSelect.HavaDurumu;
                 // Only rain and snow have wiper-cleared textures. In other weather the wipers
                 // animate but the glass stays the same.
@@ -88,7 +88,7 @@ public class Silecekler : MonoBehaviour
                 SileceklerAcikmi = false;
                 SileceklerButonu.GetComponent<AudioSource>().Stop();
                 // Rewinding before Stop makes the next start begin from the start of the wipe.
-                SilecekModeli.GetComponent<Animation>()["SilecekSil"].time = (float)0;
+                SilecekModeli.GetComponent<Animation>()["SilecekSil"].time = 0;
                 SilecekModeli.GetComponent<Animation>().Stop("SilecekSil");
                 string Hava = LevelSelect.HavaDurumu;
                 if (Hava == "Yagmur")

@@ -180,13 +180,13 @@ public class Sinyaller : MonoBehaviour
         // Each instance reacts only to its own button: the collider name and NesneKimligi must
         // both match. Every button also needs the engine running; the hazard button additionally
         // needs the touch lock off.
-        if ((hit.collider).name == "DortlulerDugmesi" && KontakAnahtari.MotorCalisiyormu == true && KameraKontrol.DokunmaKilidi == false && NesneKimligi == "Dortluler")
+        if (hit.collider.name == "DortlulerDugmesi" && KontakAnahtari.MotorCalisiyormu == true && KameraKontrol.DokunmaKilidi == false && NesneKimligi == "Dortluler")
         {
             if (DortlulerAcikmi == false)
             {
                 DortlulerAcikmi = true;
                 Vector3 DugmeKonumu = Dugme.transform.localPosition;
-                DugmeKonumu.y = (float)0;
+                DugmeKonumu.y = 0;
                 Dugme.transform.localPosition = DugmeKonumu;
                 this.GetComponent<AudioSource>().PlayOneShot(DugmeSesi);
                 // Resetting the counter starts the blink from the dark half, so the lamps first
@@ -211,7 +211,7 @@ public class Sinyaller : MonoBehaviour
                 SagArkaSinyalLambasi.enabled = false;
             }
         }
-        if ((hit.collider).name == "SolSinyalDugmesi" && KontakAnahtari.MotorCalisiyormu == true && NesneKimligi == "SolaSinyal")
+        if (hit.collider.name == "SolSinyalDugmesi" && KontakAnahtari.MotorCalisiyormu == true && NesneKimligi == "SolaSinyal")
         {
             if (SolaSinyal == false)
             {
@@ -235,7 +235,7 @@ public class Sinyaller : MonoBehaviour
                 SagArkaSinyalLambasi.enabled = false;
             }
         }
-        if ((hit.collider).name == "SagSinyalDugmesi" && KontakAnahtari.MotorCalisiyormu == true && NesneKimligi == "SagaSinyal")
+        if (hit.collider.name == "SagSinyalDugmesi" && KontakAnahtari.MotorCalisiyormu == true && NesneKimligi == "SagaSinyal")
         {
             if (SagaSinyal == false)
             {

@@ -12,10 +12,10 @@ public class SmoothFollow : MonoBehaviour
     public float rotationDamping;
     public SmoothFollow()
     {
-        distance = (float)10;
-        height = (float)5;
-        heightDamping = (float)2;
-        rotationDamping = (float)3;
+        distance = 10;
+        height = 5;
+        heightDamping = 2;
+        rotationDamping = 3;
     }
 
 
@@ -33,7 +33,7 @@ public class SmoothFollow : MonoBehaviour
         // frame.
         currentRotationAngle = Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
         currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
-        Quaternion currentRotation = Quaternion.Euler((float)0, (float)currentRotationAngle, (float)0);
+        Quaternion currentRotation = Quaternion.Euler(0, currentRotationAngle, 0);
         this.transform.position = target.position;
         // Sets the camera distance units behind the target along the damped yaw before the damped
         // height replaces y.
