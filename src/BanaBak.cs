@@ -17,8 +17,7 @@ public class BanaBak : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		bool dogru = true;
-		if (AnaMenu.LokasyonSimgeleri == 0 && YokOlabilir == dogru)
+		if (AnaMenu.LokasyonSimgeleri == 0 && YokOlabilir == true)
 		{
 			Destroy(gameObject);
 		}

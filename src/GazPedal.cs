@@ -59,7 +59,6 @@ public class GazPedal : MonoBehaviour {
         AnahtarModeli.audio.Stop();
     }
     public new void Update() {
-        bool tw = true;
         // Every gear string differs from "R" or from "N", so this block runs every frame. In "R"
         // the reverse block below runs after it and overwrites the needle and pitch.
         if (VitesGecisi.GecerliVites != "R" || VitesGecisi.GecerliVites != "N") {
@@ -165,7 +164,7 @@ public class GazPedal : MonoBehaviour {
                     SetEulerZ(GazModel, 0);
                     // A moving, damaged bus (10 or more damage) that is in gear may stall when the
                     // pedal is pressed.
-                    if (KontakAnahtari.MotorCalisiyormu == tw && PlayerCar_Script.AracHizi > 5 && VitesGecisi.GecerliVites != "N" && AnaMenu.HasarSayisi >= 10)
+                    if (KontakAnahtari.MotorCalisiyormu == true && PlayerCar_Script.AracHizi > 5 && VitesGecisi.GecerliVites != "N" && AnaMenu.HasarSayisi >= 10)
                     {
                         // Random.Range with int arguments excludes the upper bound and returns 0
                         // to 4. That gives a 1 in 5 chance of hitting 3.
@@ -194,24 +193,24 @@ public class GazPedal : MonoBehaviour {
                             FrontRightWheel.brakeTorque = 30;
                         }
                     }
-                    if (KontakAnahtari.MotorCalisiyormu == tw && VitesGecisi.GecerliVites == "R" && !ElFreni.ElFreniDurumu)
+                    if (KontakAnahtari.MotorCalisiyormu == true && VitesGecisi.GecerliVites == "R" && !ElFreni.ElFreniDurumu)
                         {
                             PlayerCar_Script.IleriGeriYonu = 1;
                         }
                         // Together with the two checks above, IleriGeriYonu is 1 in any drive gear
                         // or reverse and 0 in neutral. These checks run only while the engine is
                         // on and the handbrake is off.
-                        if (KontakAnahtari.MotorCalisiyormu == tw && !ElFreni.ElFreniDurumu && VitesGecisi.GecerliVites != "N" && VitesGecisi.GecerliVites != "R")
+                        if (KontakAnahtari.MotorCalisiyormu == true && !ElFreni.ElFreniDurumu && VitesGecisi.GecerliVites != "N" && VitesGecisi.GecerliVites != "R")
                         {
                             PlayerCar_Script.IleriGeriYonu = 1;
                         }
-                        if (KontakAnahtari.MotorCalisiyormu == tw && VitesGecisi.GecerliVites == "N" && !ElFreni.ElFreniDurumu)
+                        if (KontakAnahtari.MotorCalisiyormu == true && VitesGecisi.GecerliVites == "N" && !ElFreni.ElFreniDurumu)
                         {
                             PlayerCar_Script.IleriGeriYonu = 0;
                         }
                         // With a manual gearbox, starting from under 5 speed in a gear other than
                         // 1, R or N stalls the engine.
-                        if (KontakAnahtari.MotorCalisiyormu == tw && PlayerCar_Script.AracHizi < 5 && VitesGecisi.GecerliVites != "1" && VitesGecisi.GecerliVites != "R" && VitesGecisi.GecerliVites != "N" && AnaMenu.VitesTipi == "Man")
+                        if (KontakAnahtari.MotorCalisiyormu == true && PlayerCar_Script.AracHizi < 5 && VitesGecisi.GecerliVites != "1" && VitesGecisi.GecerliVites != "R" && VitesGecisi.GecerliVites != "N" && AnaMenu.VitesTipi == "Man")
                         {
                             KontakAnahtari.MotorCalisiyormu = false;
                             SetEulerX(AnahtarModeli, 40);
@@ -237,7 +236,7 @@ public class GazPedal : MonoBehaviour {
                         }
                         // The brakes let go only while the engine still runs, so a stalled bus
                         // keeps the brake torque of 30 or 10 that its stall branch set.
-                        if (KontakAnahtari.MotorCalisiyormu == tw)
+                        if (KontakAnahtari.MotorCalisiyormu == true)
                         {
                             FrontLeftWheel.brakeTorque = 0;
                             FrontRightWheel.brakeTorque = 0;
@@ -248,7 +247,7 @@ public class GazPedal : MonoBehaviour {
             {
                 // With an automatic gearbox, releasing the pedal while the handbrake is on stalls
                 // the engine and shows the handbrake message.
-                if (KontakAnahtari.MotorCalisiyormu == tw && GazBasikmi == tw && AnaMenu.VitesTipi == "Oto")
+                if (KontakAnahtari.MotorCalisiyormu == true && GazBasikmi == true && AnaMenu.VitesTipi == "Oto")
                 {
                     if (ElFreni.ElFreniDurumu)
                     {
@@ -273,7 +272,7 @@ public class GazPedal : MonoBehaviour {
                 // On release, the pedal graphic is reset, drive direction is cleared and a light
                 // brake of 5 is applied. The guard keeps repeated release events from reapplying
                 // it.
-                if (GazBasikmi == tw)
+                if (GazBasikmi == true)
                 {
                     GazPedali.texture = BnGazA;
                     SetEulerX(GazModel, 0);
@@ -288,7 +287,7 @@ public class GazPedal : MonoBehaviour {
         }
         // In neutral with the pedal held, the rev needle rises by 0.6 per frame. Motor torque 5
         // with brake 10 keeps the bus from creeping.
-        if (GazBasikmi == tw && VitesGecisi.GecerliVites == "N" && KontakAnahtari.MotorCalisiyormu == tw)
+        if (GazBasikmi == true && VitesGecisi.GecerliVites == "N" && KontakAnahtari.MotorCalisiyormu == true)
         {
             FrontLeftWheel.motorTorque = 5;
             FrontRightWheel.motorTorque = 5;
@@ -304,7 +303,7 @@ public class GazPedal : MonoBehaviour {
         // Each gear has a wheel-rpm limit. Above it, motor torque is capped and a brake larger
         // than the torque is applied. Below it, brakes are released so the wheel torque set
         // elsewhere can pull.
-        if (GazBasikmi == tw && VitesGecisi.GecerliVites != "N" && KontakAnahtari.MotorCalisiyormu == tw)
+        if (GazBasikmi == true && VitesGecisi.GecerliVites != "N" && KontakAnahtari.MotorCalisiyormu == true)
         {
             switch (VitesGecisi.GecerliVites)
             {

@@ -23,8 +23,7 @@ public class GorunmeOlasiligi : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		bool dogru = true;
-		if (Insan == dogru)
+		if (Insan == true)
 		{
 			if (AnaMenu.DetayInsanlar == 1)
 			{
@@ -39,7 +38,7 @@ public class GorunmeOlasiligi : MonoBehaviour
 				Destroy(gameObject);
 			}
 		}
-		if (Bina == dogru)
+		if (Bina == true)
 		{
 			if (AnaMenu.DetayBinalar == 1)
 			{
@@ -54,7 +53,7 @@ public class GorunmeOlasiligi : MonoBehaviour
 				Destroy(gameObject);
 			}
 		}
-		if (Araba == dogru)
+		if (Araba == true)
 		{
 			if (AnaMenu.DetayArabalar == 1)
 			{

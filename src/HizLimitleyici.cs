@@ -38,7 +38,6 @@ public class HizLimitleyici : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool dogru = true;
 		// The dialog and till sound are looked up at runtime, so these fields don't need to be
 		// assigned in the scene.
 		AnahtarModeli = GameObject.Find("KontakAnahtari");
@@ -49,17 +48,17 @@ public class HizLimitleyici : MonoBehaviour
 			// fields then stay unset, and a later sign trigger will fail when it writes to them.
 			try
 			{
-				if (Yol2 == dogru)
+				if (Yol2 == true)
 				{
 					SolSinirYazisi = (TextMesh)GameObject.Find("MaxSpeedYaziSol2").GetComponent("TextMesh");
 					SagSinirYazisi = (TextMesh)GameObject.Find("MaxSpeedYaziSag2").GetComponent("TextMesh");
 				}
-				if (Yol4 == dogru)
+				if (Yol4 == true)
 				{
 					SolSinirYazisi = (TextMesh)GameObject.Find("MaxSpeedYaziSol4").GetComponent("TextMesh");
 					SagSinirYazisi = (TextMesh)GameObject.Find("MaxSpeedYaziSag4").GetComponent("TextMesh");
 				}
-				if (Yol5 == dogru)
+				if (Yol5 == true)
 				{
 					SolSinirYazisi = (TextMesh)GameObject.Find("MaxSpeedYaziSol5").GetComponent("TextMesh");
 					SagSinirYazisi = (TextMesh)GameObject.Find("MaxSpeedYaziSag5").GetComponent("TextMesh");

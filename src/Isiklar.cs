@@ -51,10 +51,9 @@ public class Isiklar : MonoBehaviour {
         Dugme.transform.localPosition = position;
     }
     public new void Update() {
-        bool b = true;
         // Clicks are taken only in the 3D view, only when touch is not locked, and only through an
         // enabled camera.
-        if (is3d == b && !KameraKontrol.DokunmaKilidi && Kamera.enabled == b) {
+        if (is3d == true && !KameraKontrol.DokunmaKilidi && Kamera.enabled == true) {
             Ray ray = Kamera.ScreenPointToRay(Input.mousePosition);
             if (Physics.Raycast(ray, out hit) && Input.GetMouseButtonDown(0)) {
                 // With DokunmaTipi 0, a single click outside the catchTime window toggles the
@@ -71,10 +70,9 @@ public class Isiklar : MonoBehaviour {
         }
     }
     public void Algilayici() {
-        bool iz = true;
         // Toggles work only while the engine runs. The hit collider name must match this
         // instance's own id, so one click toggles only its own button.
-        if (hit.collider.name == "FarlarBn" && KontakAnahtari.MotorCalisiyormu == iz && NesneKimligi == "FarDugmesi")
+        if (hit.collider.name == "FarlarBn" && KontakAnahtari.MotorCalisiyormu == true && NesneKimligi == "FarDugmesi")
         {
             if (!FarlarAcikmi)
             {
@@ -103,7 +101,7 @@ public class Isiklar : MonoBehaviour {
                 SetDugmeEulerX(0);
             }
         }
-        if (hit.collider.name == "KokpitBn" && KontakAnahtari.MotorCalisiyormu == iz && NesneKimligi == "KokpitDugmesi")
+        if (hit.collider.name == "KokpitBn" && KontakAnahtari.MotorCalisiyormu == true && NesneKimligi == "KokpitDugmesi")
         {
             if (!KokpitIsigiAcikmi)
             {
@@ -120,7 +118,7 @@ public class Isiklar : MonoBehaviour {
                 SetDugmePositionY(0.004f);
             }
         }
-        if (hit.collider.name == "KabinBn" && KontakAnahtari.MotorCalisiyormu == iz && NesneKimligi == "KabinDugmesi")
+        if (hit.collider.name == "KabinBn" && KontakAnahtari.MotorCalisiyormu == true && NesneKimligi == "KabinDugmesi")
         {
             if (!KabinIsigiAcikmi)
             {

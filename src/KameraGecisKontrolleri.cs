@@ -34,7 +34,6 @@ public class KameraGecisKontrolleri : MonoBehaviour
 
   public virtual void Update()
   {
-    bool flag = true;
     if (this.Kimlik == "KameraSimgesi")
     {
       // Every touch is scanned, not just the first, so a tap on the icon is caught with other
@@ -75,7 +74,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
     // Palette entries react only while KameraPaleti is shown. Their GUITextures are disabled
     // together with it, so this check keeps a hidden entry from switching cameras. The same guard
     // repeats for every view below.
-    if ((this.Kimlik == "PaletKokpit" ? (this.KameraPaleti.enabled == flag ? 1 : 0) : 0) != 0)
+    if (this.Kimlik == "PaletKokpit" && this.KameraPaleti.enabled)
     {
       int index = 0;
       while (index < Input.touchCount)
@@ -110,7 +109,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
         ++index;
       }
     }
-    if ((this.Kimlik == "PaletPerspektif" ? (this.KameraPaleti.enabled == flag ? 1 : 0) : 0) != 0)
+    if (this.Kimlik == "PaletPerspektif" && this.KameraPaleti.enabled)
     {
       int index = 0;
       while (index < Input.touchCount)
@@ -149,7 +148,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
         ++index;
       }
     }
-    if ((this.Kimlik == "PaletLRear" ? (this.KameraPaleti.enabled == flag ? 1 : 0) : 0) != 0)
+    if (this.Kimlik == "PaletLRear" && this.KameraPaleti.enabled)
     {
       int index = 0;
       while (index < Input.touchCount)
@@ -178,7 +177,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
         ++index;
       }
     }
-    if ((this.Kimlik == "PaletRRear" ? (this.KameraPaleti.enabled == flag ? 1 : 0) : 0) != 0)
+    if (this.Kimlik == "PaletRRear" && this.KameraPaleti.enabled)
     {
       int index = 0;
       while (index < Input.touchCount)
@@ -232,7 +231,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
         ++index;
       }
     }
-    if ((this.Kimlik == "PaletFollow" ? (this.KameraPaleti.enabled == flag ? 1 : 0) : 0) != 0)
+    if (this.Kimlik == "PaletFollow" && this.KameraPaleti.enabled)
     {
       int index = 0;
       while (index < Input.touchCount)
@@ -270,7 +269,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
         ++index;
       }
     }
-    if ((this.Kimlik == "PaletRPassenger" ? (this.KameraPaleti.enabled == flag ? 1 : 0) : 0) != 0)
+    if (this.Kimlik == "PaletRPassenger" && this.KameraPaleti.enabled)
     {
       int index = 0;
       while (index < Input.touchCount)
@@ -298,7 +297,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
         ++index;
       }
     }
-    if ((this.Kimlik == "PaletLPassenger" ? (this.KameraPaleti.enabled == flag ? 1 : 0) : 0) != 0)
+    if (this.Kimlik == "PaletLPassenger" && this.KameraPaleti.enabled)
     {
       int index = 0;
       while (index < Input.touchCount)
@@ -326,7 +325,7 @@ public class KameraGecisKontrolleri : MonoBehaviour
         ++index;
       }
     }
-    if ((this.Kimlik == "PaletTopView" ? (this.KameraPaleti.enabled == flag ? 1 : 0) : 0) != 0)
+    if (this.Kimlik == "PaletTopView" && this.KameraPaleti.enabled)
     {
       int index = 0;
       while (index < Input.touchCount)

@@ -211,14 +211,11 @@ public class Kapilar : MonoBehaviour
     /////////////////// ALGILAMA
     public void Algilayici()
     {
-        // Compared against KontakAnahtari.MotorCalisiyormu: buttons do nothing unless the engine
-        // runs.
-        bool Xev = true;
 
        
         // All three must match: the tapped collider, a running engine, and this instance's
         // NesneKimligi, so only the instance owning that door reacts.
-        if (hit.collider.name == "SolOnKapiBn" && KontakAnahtari.MotorCalisiyormu == Xev && NesneKimligi == "SolOnKapi")
+        if (hit.collider.name == "SolOnKapiBn" && KontakAnahtari.MotorCalisiyormu == true && NesneKimligi == "SolOnKapi")
         {        
             if (SolOnKapiAcikmi == false)
             {
@@ -251,7 +248,7 @@ public class Kapilar : MonoBehaviour
         
         }
 
-        if (hit.collider.name == "SolBagajBn" && KontakAnahtari.MotorCalisiyormu == Xev && NesneKimligi == "SolBagajKapi")
+        if (hit.collider.name == "SolBagajBn" && KontakAnahtari.MotorCalisiyormu == true && NesneKimligi == "SolBagajKapi")
         {       
             if (SolBagajKapiAcikmi == false)
             {
@@ -278,7 +275,7 @@ public class Kapilar : MonoBehaviour
         }
 
 
-        if (hit.collider.name == "SagOnKapiBn" && KontakAnahtari.MotorCalisiyormu == Xev && NesneKimligi == "SagOnKapi")
+        if (hit.collider.name == "SagOnKapiBn" && KontakAnahtari.MotorCalisiyormu == true && NesneKimligi == "SagOnKapi")
         {        
             if (SagOnKapiAcikmi == false)
             {
@@ -307,7 +304,7 @@ public class Kapilar : MonoBehaviour
         
         }
 
-        if (hit.collider.name == "SagBagajBn" && KontakAnahtari.MotorCalisiyormu == Xev && NesneKimligi == "SagBagajKapi")
+        if (hit.collider.name == "SagBagajBn" && KontakAnahtari.MotorCalisiyormu == true && NesneKimligi == "SagBagajKapi")
         {            
             if (SagBagajKapiAcikmi == false)
             {
@@ -333,7 +330,7 @@ public class Kapilar : MonoBehaviour
             }       
         }
 
-        if (hit.collider.name == "SagOrtaKapiBn" && KontakAnahtari.MotorCalisiyormu == Xev && NesneKimligi == "SagOrtaKapi")
+        if (hit.collider.name == "SagOrtaKapiBn" && KontakAnahtari.MotorCalisiyormu == true && NesneKimligi == "SagOrtaKapi")
         {        
             if (SagArkaKapiAcikmi == false)
             {

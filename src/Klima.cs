@@ -61,12 +61,11 @@ public class Klima : MonoBehaviour
 
     void FixedUpdate()
     {
-        bool x = true;
         // Only the on/off button's instance drives the temperature, so the change is applied once
         // per physics step, not once per instance.
         if (NesneKimligi == "KlimaAcKapat")
         {
-            if (KontakAnahtari.MotorCalisiyormu == x && KlimaAcikmi == x)
+            if (KontakAnahtari.MotorCalisiyormu == true && KlimaAcikmi == true)
             {
                 if (KlimaModu == "Sicak")
                 {
@@ -93,9 +92,8 @@ public class Klima : MonoBehaviour
     /////////////////// ALGILAMA
     public void Algilayici()
     {
-        bool Xev = true;
 
-        if (hit.collider.name == "KlimaAcKapat" && KontakAnahtari.MotorCalisiyormu == Xev)
+        if (hit.collider.name == "KlimaAcKapat" && KontakAnahtari.MotorCalisiyormu == true)
         {
             if (NesneKimligi == "KlimaAcKapat")
             {
@@ -140,7 +138,7 @@ public class Klima : MonoBehaviour
             }                        
         }
 
-        if (hit.collider.name == "KlimaSogukSicak" && KontakAnahtari.MotorCalisiyormu == Xev)
+        if (hit.collider.name == "KlimaSogukSicak" && KontakAnahtari.MotorCalisiyormu == true)
         {
             if (NesneKimligi == "KlimaSogukSicak")
             {

@@ -35,10 +35,9 @@ public class TerminalKodu : MonoBehaviour
 
     public void OnTriggerStay(Collider Nesne)
     {
-        bool ActivateTrigger = true;
         // Boarding needs speed below 1, no passengers yet, and all four doors and hatches open; a
         // manual gearbox also needs neutral.
-        if (Nesne.tag == "Otobus"){if(AnaMenu.VitesTipi == "Man"){if(PlayerCar_Script.AracHizi < 1 && VitesGecisi.GecerliVites == "N" && AnaMenu.YolcuSayisi < 1 && Kapilar.SolBagajKapiAcikmi == ActivateTrigger && Kapilar.SagOnKapiAcikmi == ActivateTrigger && Kapilar.SagBagajKapiAcikmi == ActivateTrigger && Kapilar.SagArkaKapiAcikmi == ActivateTrigger){UpdateIzni = true;}}else{if(PlayerCar_Script.AracHizi < 1 && AnaMenu.YolcuSayisi < 1 && Kapilar.SolBagajKapiAcikmi == ActivateTrigger && Kapilar.SagOnKapiAcikmi == ActivateTrigger && Kapilar.SagBagajKapiAcikmi == ActivateTrigger && Kapilar.SagArkaKapiAcikmi == ActivateTrigger){UpdateIzni = true;}}}
+        if (Nesne.tag == "Otobus"){if(AnaMenu.VitesTipi == "Man"){if(PlayerCar_Script.AracHizi < 1 && VitesGecisi.GecerliVites == "N" && AnaMenu.YolcuSayisi < 1 && Kapilar.SolBagajKapiAcikmi == true && Kapilar.SagOnKapiAcikmi == true && Kapilar.SagBagajKapiAcikmi == true && Kapilar.SagArkaKapiAcikmi == true){UpdateIzni = true;}}else{if(PlayerCar_Script.AracHizi < 1 && AnaMenu.YolcuSayisi < 1 && Kapilar.SolBagajKapiAcikmi == true && Kapilar.SagOnKapiAcikmi == true && Kapilar.SagBagajKapiAcikmi == true && Kapilar.SagArkaKapiAcikmi == true){UpdateIzni = true;}}}
     }
     
     /// <summary>
@@ -46,8 +45,7 @@ public class TerminalKodu : MonoBehaviour
     /// </summary>
     public void FixedUpdate()
     {
-    	bool ActivateUpdate = true;
-		if(UpdateIzni == ActivateUpdate)
+		if(UpdateIzni == true)
 		{
 			// The count is set to one first so later OnTriggerStay calls no longer pass the
 			// under-one test.

@@ -10,7 +10,6 @@ public class YolAcici : MonoBehaviour
     
     public IEnumerator Start()
     {
-        bool IstikametGoster = true;
         // Random.Range with ints excludes the top value, so this is 0 or 1, giving an even chance
         // of the obstacle being removed.
         int YolManiSecimi = (int)Mathf.Round(Random.Range(0,2));
@@ -18,7 +17,7 @@ public class YolAcici : MonoBehaviour
         // moment after the scene starts.
         yield return new WaitForSeconds(5);
     	if(YolManiSecimi == 0){Destroy(Engel);}
-    	if(TabelaGoster == IstikametGoster)
+    	if(TabelaGoster == true)
     	{
 		    if(AnaMenu.WLanguage == "English") {IstikametYazisi.text = LevelSelect.SeciliSehir + "\nHighway Direction\n\n\n\n"+LevelSelect.SeciliMesafe+" KM";}
 		    else {IstikametYazisi.text = LevelSelect.SeciliSehir + "\nOtoyol Istikameti\n\n\n\n"+LevelSelect.SeciliMesafe+" KM";}
