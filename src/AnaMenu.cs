@@ -164,8 +164,7 @@ public class AnaMenu : UnityEngine.MonoBehaviour {
 	/// the "Baslat" case. Behaviour depends on which button this instance is, through NesneAdi.
 	/// </summary>
 	public virtual System.Collections.IEnumerator OnMouseDown() {
-		string _switchTmp0 = this.NesneAdi;
-		switch (_switchTmp0) {
+		switch (this.NesneAdi) {
 		case "Baslat":
 			UnityEngine.Application.LoadLevel(2);
 			yield return new UnityEngine.WaitForSeconds(5);

@@ -100,14 +100,12 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void GunduzOlustur()
 	{
-		string s = LevelSelect.HavaDurumu;
-		if (s == "Yagmur")
+		if (LevelSelect.HavaDurumu == "Yagmur")
 		{
 			// Range(0, 8) yields 0..7, so every branch below can be reached. Gunduz2 and Gunduz8
 			// are left out of rain, and those two skies only appear in normal or windy weather.
-			int num = (int)UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 8));
-			int num2 = num;
-			if (num2 == 0)
+			int gokyuzuSecimi = (int)UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 8));
+			if (gokyuzuSecimi == 0)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz1;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.29411766f, 0.39215687f, 0.5294118f);
@@ -116,49 +114,49 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 				// branch changes Isik1, it must also reassign Isik2.
 				Isik2.color = Isik1.color;
 			}
-			else if (num2 == 1)
+			else if (gokyuzuSecimi == 1)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz3;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.46666667f, 0.35686275f, 0.3019608f);
 				Isik1.color = new UnityEngine.Color(0.54901963f, 0.42745098f, 0.34901962f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num2 == 2)
+			else if (gokyuzuSecimi == 2)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz4;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.32156864f, 0.5294118f, 0.61960787f);
 				Isik1.color = new UnityEngine.Color(0.16862746f, 0.20392157f, 0.21960784f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num2 == 3)
+			else if (gokyuzuSecimi == 3)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz5;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.7411765f, 0.6431373f, 0.5254902f);
 				Isik1.color = new UnityEngine.Color(0.2509804f, 0.23529412f, 0.21176471f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num2 == 4)
+			else if (gokyuzuSecimi == 4)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz6;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.2509804f, 0.14509805f, 0.10980392f);
 				Isik1.color = new UnityEngine.Color(0.41960785f, 0.30588236f, 0.2509804f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num2 == 5)
+			else if (gokyuzuSecimi == 5)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz7;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.3137255f, 0.26666668f, 0.30980393f);
 				Isik1.color = new UnityEngine.Color(0.36078432f, 0.33333334f, 0.4117647f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num2 == 6)
+			else if (gokyuzuSecimi == 6)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz9;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.3019608f, 0.22745098f, 0.1882353f);
 				Isik1.color = new UnityEngine.Color(0.30980393f, 0.23529412f, 0.20392157f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num2 == 7)
+			else if (gokyuzuSecimi == 7)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz10;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.3764706f, 0.3764706f, 0.3529412f);
@@ -166,19 +164,18 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 				Isik2.color = Isik1.color;
 			}
 		}
-		else if (s == "Kar")
+		else if (LevelSelect.HavaDurumu == "Kar")
 		{
 			// Range(0, 3) yields 0..2, so snow only gets the Gunduz1, Gunduz4 and Gunduz5 skies.
-			int num3 = (int)UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 3));
-			int num4 = num3;
-			if (num4 == 0)
+			int gokyuzuSecimi = (int)UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 3));
+			if (gokyuzuSecimi == 0)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz1;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.29411766f, 0.39215687f, 0.5294118f);
 				Isik1.color = new UnityEngine.Color(0.05490196f, 0.07058824f, 0.09411765f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num4 == 1)
+			else if (gokyuzuSecimi == 1)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz4;
 				// The red component is 0.36 here but 0.32 for the same sky in the other weathers,
@@ -187,7 +184,7 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 				Isik1.color = new UnityEngine.Color(0.16862746f, 0.20392157f, 0.21960784f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num4 == 2)
+			else if (gokyuzuSecimi == 2)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz5;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.7411765f, 0.6431373f, 0.5254902f);
@@ -200,37 +197,36 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 		if (LevelSelect.HavaDurumu == "Normal" || LevelSelect.HavaDurumu == "Ruzgar")
 		{
 			// Range(0, 10) yields 0..9, which covers all ten daytime skies.
-			int num5 = (int)UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 10));
-			int num6 = num5;
-			if (num6 == 0)
+			int gokyuzuSecimi = (int)UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 10));
+			if (gokyuzuSecimi == 0)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz1;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.29411766f, 0.39215687f, 0.5294118f);
 				Isik1.color = new UnityEngine.Color(0.05490196f, 0.07058824f, 0.09411765f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num6 == 1)
+			else if (gokyuzuSecimi == 1)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz2;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(1f, 1f, 1f);
 				Isik1.color = new UnityEngine.Color(0.41960785f, 0.41960785f, 0.41960785f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num6 == 2)
+			else if (gokyuzuSecimi == 2)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz3;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.46666667f, 0.35686275f, 0.3019608f);
 				Isik1.color = new UnityEngine.Color(0.54901963f, 0.42745098f, 0.34901962f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num6 == 3)
+			else if (gokyuzuSecimi == 3)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz4;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.32156864f, 0.5294118f, 0.61960787f);
 				Isik1.color = new UnityEngine.Color(0.16862746f, 0.20392157f, 0.21960784f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num6 == 4)
+			else if (gokyuzuSecimi == 4)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz5;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.7411765f, 0.6431373f, 0.5254902f);
@@ -239,35 +235,35 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 				Isik1.color = new UnityEngine.Color(0.2509804f, 0.19607843f, 0.21176471f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num6 == 5)
+			else if (gokyuzuSecimi == 5)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz6;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.2509804f, 0.14509805f, 0.10980392f);
 				Isik1.color = new UnityEngine.Color(0.41960785f, 0.30588236f, 0.2509804f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num6 == 6)
+			else if (gokyuzuSecimi == 6)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz7;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.3137255f, 0.26666668f, 0.30980393f);
 				Isik1.color = new UnityEngine.Color(0.36078432f, 0.33333334f, 0.4117647f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num6 == 7)
+			else if (gokyuzuSecimi == 7)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz8;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.3764706f, 0.21960784f, 0.1882353f);
 				Isik1.color = new UnityEngine.Color(0.18431373f, 0.16470589f, 0.15686275f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num6 == 8)
+			else if (gokyuzuSecimi == 8)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz9;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.3019608f, 0.22745098f, 0.1882353f);
 				Isik1.color = new UnityEngine.Color(0.30980393f, 0.23529412f, 0.20392157f);
 				Isik2.color = Isik1.color;
 			}
-			else if (num6 == 9)
+			else if (gokyuzuSecimi == 9)
 			{
 				UnityEngine.RenderSettings.skybox = Gunduz10;
 				UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.3764706f, 0.3764706f, 0.3529412f);
@@ -282,72 +278,71 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void GeceOlustur()
 	{
-		int num = (int)UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 10));
-		int num2 = num;
-		if (num2 == 0)
+		int gokyuzuSecimi = (int)UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 10));
+		if (gokyuzuSecimi == 0)
 		{
 			UnityEngine.RenderSettings.skybox = Gece1;
 			UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.223f, 0.313f, 0.372f);
 			Isik1.color = new UnityEngine.Color(0.21176471f, 0.2901961f, 0.34117648f);
 			Isik2.color = Isik1.color;
 		}
-		else if (num2 == 1)
+		else if (gokyuzuSecimi == 1)
 		{
 			UnityEngine.RenderSettings.skybox = Gece2;
 			UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.105f, 0.16f, 0.239f);
 			Isik1.color = new UnityEngine.Color(0.08627451f, 0.11764706f, 0.16862746f);
 			Isik2.color = Isik1.color;
 		}
-		else if (num2 == 2)
+		else if (gokyuzuSecimi == 2)
 		{
 			UnityEngine.RenderSettings.skybox = Gece3;
 			UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.066f, 0.098f, 0.164f);
 			Isik1.color = new UnityEngine.Color(0.019607844f, 0.03529412f, 0.06666667f);
 			Isik2.color = Isik1.color;
 		}
-		else if (num2 == 3)
+		else if (gokyuzuSecimi == 3)
 		{
 			UnityEngine.RenderSettings.skybox = Gece4;
 			UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.121f, 0.149f, 0.235f);
 			Isik1.color = new UnityEngine.Color(0.06666667f, 0.08627451f, 0.1254902f);
 			Isik2.color = Isik1.color;
 		}
-		else if (num2 == 4)
+		else if (gokyuzuSecimi == 4)
 		{
 			UnityEngine.RenderSettings.skybox = Gece5;
 			UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.058f, 0.078f, 0.082f);
 			Isik1.color = new UnityEngine.Color(0.1254902f, 0.16470589f, 0.15686275f);
 			Isik2.color = Isik1.color;
 		}
-		else if (num2 == 5)
+		else if (gokyuzuSecimi == 5)
 		{
 			UnityEngine.RenderSettings.skybox = Gece6;
 			UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.137f, 0.188f, 0.27f);
 			Isik1.color = new UnityEngine.Color(0.043137256f, 0.043137256f, 0.043137256f);
 			Isik2.color = Isik1.color;
 		}
-		else if (num2 == 6)
+		else if (gokyuzuSecimi == 6)
 		{
 			UnityEngine.RenderSettings.skybox = Gece7;
 			UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.105f, 0.196f, 0.329f);
 			Isik1.color = new UnityEngine.Color(0.16862746f, 0.19607843f, 0.24313726f);
 			Isik2.color = Isik1.color;
 		}
-		else if (num2 == 7)
+		else if (gokyuzuSecimi == 7)
 		{
 			UnityEngine.RenderSettings.skybox = Gece8;
 			UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.086f, 0.145f, 0.239f);
 			Isik1.color = new UnityEngine.Color(0.09411765f, 0.09803922f, 0.101960786f);
 			Isik2.color = Isik1.color;
 		}
-		else if (num2 == 8)
+		else if (gokyuzuSecimi == 8)
 		{
 			UnityEngine.RenderSettings.skybox = Gece9;
 			UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.078f, 0.129f, 0.192f);
 			Isik1.color = new UnityEngine.Color(0.0627451f, 0.06666667f, 0.07450981f);
 			Isik2.color = Isik1.color;
 		}
-		else if (num2 == 9)
+		else if (gokyuzuSecimi == 9)
 		{
 			UnityEngine.RenderSettings.skybox = Gece10;
 			UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color(0.039f, 0.043f, 0.05f);
@@ -364,8 +359,7 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void IklimOlustur()
 	{
-		string s = LevelSelect.HavaDurumu;
-		if (s == "Yagmur")
+		if (LevelSelect.HavaDurumu == "Yagmur")
 		{
 			// Int Range excludes its upper bound, so rain gives 10..24. Snow gives 0..9, normal
 			// 25..34 and windy 20..29, so rain, normal and windy overlap between 20 and 29.
@@ -380,7 +374,7 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 			UnityEngine.Object.Destroy(RuzgarliHava);
 			CimenDurumu();
 		}
-		else if (s == "Kar")
+		else if (LevelSelect.HavaDurumu == "Kar")
 		{
 			HavaSicakligi = UnityEngine.Random.Range(0, 10);
 			DereceYazisi.text = UnityEngine.Mathf.RoundToInt(HavaSicakligi).ToString();
@@ -399,7 +393,7 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 			DaglarMateryali5.SetTexture("_MainTex", (UnityEngine.Texture)UnityEngine.Resources.Load("DagTextKar5", typeof(UnityEngine.Texture)));
 			DaglarMateryali6.SetTexture("_MainTex", (UnityEngine.Texture)UnityEngine.Resources.Load("DagTextKar6", typeof(UnityEngine.Texture)));
 		}
-		else if (s == "Normal")
+		else if (LevelSelect.HavaDurumu == "Normal")
 		{
 			HavaSicakligi = UnityEngine.Random.Range(25, 35);
 			DereceYazisi.text = UnityEngine.Mathf.RoundToInt(HavaSicakligi).ToString();
@@ -408,7 +402,7 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 			UnityEngine.Object.Destroy(RuzgarliHava);
 			CimenDurumu();
 		}
-		else if (s == "Ruzgar")
+		else if (LevelSelect.HavaDurumu == "Ruzgar")
 		{
 			HavaSicakligi = UnityEngine.Random.Range(20, 30);
 			DereceYazisi.text = UnityEngine.Mathf.RoundToInt(HavaSicakligi).ToString();
@@ -426,8 +420,8 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void CimenDurumu()
 	{
-		int num = (int)UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 2));
-		if (num == 0)
+		int cimenSecimi = (int)UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 2));
+		if (cimenSecimi == 0)
 		{
 			CimenMateryal.SetTexture("_MainTex", (UnityEngine.Texture)UnityEngine.Resources.Load("ZeminYesil", typeof(UnityEngine.Texture)));
 			OtoyolCimen.SetTexture("_MainTex", (UnityEngine.Texture)UnityEngine.Resources.Load("ZeminYesil", typeof(UnityEngine.Texture)));

@@ -55,8 +55,7 @@ public class IstatistikDiyalog : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator OnMouseDown()
 	{
-		string s = NesneKimligi;
-		if (s == "IstatistikButonu")
+		if (NesneKimligi == "IstatistikButonu")
 		{
 			de.enabled = true;
 			IstatistikKapat.enabled = true;
@@ -81,7 +80,7 @@ public class IstatistikDiyalog : UnityEngine.MonoBehaviour
 				IstatistikBenzin.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Toplam Yakit : 200/", UnityEngine.Mathf.Round(AnaMenu.ToplamBenzinMiktari)), " Litre");
 			}
 		}
-		else if (s == "IstatistikKapat")
+		else if (NesneKimligi == "IstatistikKapat")
 		{
 			de.enabled = false;
 			IstatistikKapat.enabled = false;
@@ -90,18 +89,18 @@ public class IstatistikDiyalog : UnityEngine.MonoBehaviour
 			IstatistikYolcu.enabled = false;
 			IstatistikBenzin.enabled = false;
 		}
-		else if (s == "MarketSatinAl")
+		else if (NesneKimligi == "MarketSatinAl")
 		{
 			// Restocking always fills up to 250 at 1 TL per item. For example, at 180 items the
-			// cost is num = 70, so 70 is taken from ToplamPara and the count becomes 250.
+			// cost is eksikIkram = 70, so 70 is taken from ToplamPara and the count becomes 250.
 			if (AnaMenu.IkramSayisi < 250)
 			{
-				int num = 250 - AnaMenu.IkramSayisi;
+				int eksikIkram = 250 - AnaMenu.IkramSayisi;
 				AnaMenu.IkramSayisi = 250;
 				// Both the stock count and the money are written to PlayerPrefs right away, so the
 				// purchase survives a restart.
 				UnityEngine.PlayerPrefs.SetInt("AnadoluBusSimulatorIkramSayisi", AnaMenu.IkramSayisi);
-				AnaMenu.ToplamPara -= num;
+				AnaMenu.ToplamPara -= eksikIkram;
 				UnityEngine.PlayerPrefs.SetInt("AnadoluBusSimulatorPara", AnaMenu.ToplamPara);
 				MarketDialog.enabled = false;
 				MarketBaslik.enabled = false;
@@ -113,8 +112,7 @@ public class IstatistikDiyalog : UnityEngine.MonoBehaviour
 				SesObjesi.audio.PlayOneShot(KasaSesi);
 				// Waiting one second lets the till sound start before AlisverisYeri is destroyed.
 				// After that the shop cannot be used again in this scene.
-				UnityEngine.WaitForSeconds waitForSeconds = new UnityEngine.WaitForSeconds(1f);
-				yield return waitForSeconds;
+				yield return new UnityEngine.WaitForSeconds(1f);
 				UnityEngine.Object.Destroy(AlisverisYeri);
 			}
 			else
@@ -140,7 +138,7 @@ public class IstatistikDiyalog : UnityEngine.MonoBehaviour
 				MarketNo.enabled = false;
 			}
 		}
-		else if (s == "MarketIptal")
+		else if (NesneKimligi == "MarketIptal")
 		{
 			MarketDialog.enabled = false;
 			MarketBaslik.enabled = false;
@@ -168,13 +166,13 @@ public class IstatistikDiyalog : UnityEngine.MonoBehaviour
 			// Needed items and price use the same number because each item costs 1 TL. For
 			// example, 250 − 180 = 70 items for 70 TL. If stock is above 250, this number is
 			// negative and is shown as it is.
-			int num = 250 - AnaMenu.IkramSayisi;
+			int eksikIkram = 250 - AnaMenu.IkramSayisi;
 			if (AnaMenu.WLanguage == "English")
 			{
 				MarketBaslik.text = "Service Items Shopping";
 				MarketMevcutSayi.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Available Items: 250/", AnaMenu.IkramSayisi), " Piece");
-				MarketGerekliSayi.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Required Items: ", num), " Piece");
-				MarketToplamFiyat.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Total Price: ", num), " TL");
+				MarketGerekliSayi.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Required Items: ", eksikIkram), " Piece");
+				MarketToplamFiyat.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Total Price: ", eksikIkram), " TL");
 				MarketYes.text = "Buy";
 				MarketNo.text = "Cancel";
 			}
@@ -182,8 +180,8 @@ public class IstatistikDiyalog : UnityEngine.MonoBehaviour
 			{
 				MarketBaslik.text = "Ikram Malzemesi Alimi";
 				MarketMevcutSayi.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Toplam: 250/", AnaMenu.IkramSayisi), " Adet");
-				MarketGerekliSayi.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Gerekli Olan: ", num), " Adet");
-				MarketToplamFiyat.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Toplam Fiyat: ", num), " TL");
+				MarketGerekliSayi.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Gerekli Olan: ", eksikIkram), " Adet");
+				MarketToplamFiyat.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Toplam Fiyat: ", eksikIkram), " TL");
 				MarketYes.text = "Satin Al";
 				MarketNo.text = "Iptal";
 			}

@@ -41,7 +41,6 @@ public class KameraGecisKontrolleri : MonoBehaviour
       int index = 0;
       while (index < Input.touchCount)
       {
-        Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
         // The bus's world z above 0 is the highway test, both here and for the right-rear view.
         // The palette shows KameraPalet when it holds and KameraPaletKilit otherwise. This runs
@@ -79,7 +78,6 @@ public class KameraGecisKontrolleri : MonoBehaviour
       int index = 0;
       while (index < Input.touchCount)
       {
-        Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
         if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
@@ -114,7 +112,6 @@ public class KameraGecisKontrolleri : MonoBehaviour
       int index = 0;
       while (index < Input.touchCount)
       {
-        Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
         if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
@@ -153,7 +150,6 @@ public class KameraGecisKontrolleri : MonoBehaviour
       int index = 0;
       while (index < Input.touchCount)
       {
-        Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
         if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
@@ -182,7 +178,6 @@ public class KameraGecisKontrolleri : MonoBehaviour
       int index = 0;
       while (index < Input.touchCount)
       {
-        Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
         if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
@@ -236,7 +231,6 @@ public class KameraGecisKontrolleri : MonoBehaviour
       int index = 0;
       while (index < Input.touchCount)
       {
-        Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
         if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
@@ -274,7 +268,6 @@ public class KameraGecisKontrolleri : MonoBehaviour
       int index = 0;
       while (index < Input.touchCount)
       {
-        Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
         if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
@@ -302,7 +295,6 @@ public class KameraGecisKontrolleri : MonoBehaviour
       int index = 0;
       while (index < Input.touchCount)
       {
-        Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
         if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {
@@ -330,7 +322,6 @@ public class KameraGecisKontrolleri : MonoBehaviour
       int index = 0;
       while (index < Input.touchCount)
       {
-        Input.GetTouch(index);
         Touch touch = Input.GetTouch(index);
         if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && this.guiTexture.HitTest(touch.position))
         {

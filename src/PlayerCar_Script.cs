@@ -185,16 +185,15 @@ public class PlayerCar_Script : MonoBehaviour
         // With int bounds Random.Range(0, 5) returns 0 to 4, one value for each of the five crash
         // clips.
         int KazaRnd = (int)Mathf.Round(UnityEngine.Random.Range(0, 5));
-        int SesNo = KazaRnd;
-        if (SesNo == 0)
+        if (KazaRnd == 0)
             Korna.GetComponent<AudioSource>().PlayOneShot(KazaSesi0);
-        else if (SesNo == 1)
+        else if (KazaRnd == 1)
             Korna.GetComponent<AudioSource>().PlayOneShot(KazaSesi1);
-        else if (SesNo == 2)
+        else if (KazaRnd == 2)
             Korna.GetComponent<AudioSource>().PlayOneShot(KazaSesi2);
-        else if (SesNo == 3)
+        else if (KazaRnd == 3)
             Korna.GetComponent<AudioSource>().PlayOneShot(KazaSesi3);
-        else if (SesNo == 4)
+        else if (KazaRnd == 4)
             Korna.GetComponent<AudioSource>().PlayOneShot(KazaSesi4);
         // The body sound plays one second after the crash clip.
         yield return new WaitForSeconds(1);
@@ -210,7 +209,6 @@ public class PlayerCar_Script : MonoBehaviour
         // Range(0, 2) returns 0 or 1, so the bus faces either 0 or 180 degrees.
         int OtobusAcisi = (int)Mathf.Round(UnityEngine.Random.Range(0, 2));
         float OtobusGiris;
-        OtobusGiris = default(float);
         if (OtobusAcisi == 0)
             OtobusGiris = 0;
         else

@@ -41,7 +41,7 @@ public class TamirhaneSistem : MonoBehaviour
 		if (Nesne.tag == "Otobus")
 		{
 			// The repair costs 20 TL per damage point, for example 3 points cost 60 TL.
-			int num = AnaMenu.HasarSayisi * 20;
+			int tamirUcreti = AnaMenu.HasarSayisi * 20;
 			if (AnaMenu.WLanguage == "English")
 			{
 				TamirciDiyalog.enabled = true;
@@ -55,7 +55,7 @@ public class TamirhaneSistem : MonoBehaviour
 				if (AnaMenu.HasarSayisi > 0)
 				{
 					TamirciYes.text = "Repair";
-					TamirciYazi.text = "Total Price: " + num + " TL";
+					TamirciYazi.text = "Total Price: " + tamirUcreti + " TL";
 				}
 				else
 				{
@@ -75,7 +75,7 @@ public class TamirhaneSistem : MonoBehaviour
 				if (AnaMenu.HasarSayisi > 0)
 				{
 					TamirciYes.text = "Tamir Et";
-					TamirciYazi.text = "Toplam Tutar: " + num + " TL";
+					TamirciYazi.text = "Toplam Tutar: " + tamirUcreti + " TL";
 				}
 				else
 				{
@@ -104,8 +104,7 @@ public class TamirhaneSistem : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		string nesneKimligi = NesneKimligi;
-		if (nesneKimligi == "TamirEt")
+		if (NesneKimligi == "TamirEt")
 		{
 			TamirciDiyalog.enabled = false;
 			TamirciBaslik.enabled = false;
@@ -116,9 +115,9 @@ public class TamirhaneSistem : MonoBehaviour
 			// matches the current damage.
 			if (AnaMenu.HasarSayisi > 0)
 			{
-				int num = AnaMenu.HasarSayisi * 20;
+				int tamirUcreti = AnaMenu.HasarSayisi * 20;
 				// The money is taken without a balance check, so the total can go negative.
-				AnaMenu.ToplamPara -= num;
+				AnaMenu.ToplamPara -= tamirUcreti;
 				PlayerPrefs.SetInt("AnadoluBusSimulatorPara", AnaMenu.ToplamPara);
 				// The damage is reset and saved together with the money, so a reload keeps both in
 				// step.
@@ -132,7 +131,7 @@ public class TamirhaneSistem : MonoBehaviour
 				Hasar3.renderer.enabled = false;
 			}
 		}
-		else if (nesneKimligi == "Bosver")
+		else if (NesneKimligi == "Bosver")
 		{
 			TamirciDiyalog.enabled = false;
 			TamirciBaslik.enabled = false;
