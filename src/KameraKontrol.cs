@@ -141,11 +141,10 @@ public class KameraKontrol : MonoBehaviour
 				ParmakPozisyonu = parmak.position;
 				HareketYonuX = ParmakHareketEderken.x / Screen.width;
 				HareketYonuY = ParmakHareketEderken.y / Screen.height;
-				var z = 0;
 				// Roll is forced back to zero on every move so that yaw and pitch steps never
 				// leave the camera tilted.
 				Vector3 donus = transform.localEulerAngles;
-				donus.z = z;
+				donus.z = 0;
 				transform.localEulerAngles = donus;
 				// Moves of 2 pixels or less on both axes are treated as jitter and turn nothing.
 				if (((ParmakHareketEderken.x > 2 || ParmakHareketEderken.x < -2 || ParmakHareketEderken.y < -2 || !(ParmakHareketEderken.y <= 2))))
@@ -158,9 +157,8 @@ public class KameraKontrol : MonoBehaviour
 						{
 							if ((!(transform.localEulerAngles.y >= RotasyonSinirDegeri)))
 							{
-								var y = transform.localEulerAngles.y + 4;
 								Vector3 yeniAci = transform.localEulerAngles;
-								yeniAci.y = y;
+								yeniAci.y += 4;
 								transform.localEulerAngles = yeniAci;
 								HareketYonuX = 0;
 								HareketYonuY = 0;
@@ -172,9 +170,8 @@ public class KameraKontrol : MonoBehaviour
 							{
 								if ((!(transform.localEulerAngles.y >= 359.99f)))
 								{
-									var y = transform.localEulerAngles.y + 4;
 									Vector3 yeniAci = transform.localEulerAngles;
-									yeniAci.y = y;
+									yeniAci.y += 4;
 									transform.localEulerAngles = yeniAci;
 									HareketYonuX = 0;
 									HareketYonuY = 0;
@@ -185,9 +182,8 @@ public class KameraKontrol : MonoBehaviour
 						{
 							if ((!(transform.localEulerAngles.y >= RotasyonSinirDegeri2)))
 							{
-								var y = transform.localEulerAngles.y - 4;
 								Vector3 yeniAci = transform.localEulerAngles;
-								yeniAci.y = y;
+								yeniAci.y -= 4;
 								transform.localEulerAngles = yeniAci;
 								HareketYonuX = 0;
 								HareketYonuY = 0;
@@ -196,9 +192,8 @@ public class KameraKontrol : MonoBehaviour
 							{
 								if ((!(transform.localEulerAngles.y >= 359.99f)))
 								{
-									var y = transform.localEulerAngles.y - 4;
 									Vector3 yeniAci = transform.localEulerAngles;
-									yeniAci.y = y;
+									yeniAci.y -= 4;
 									transform.localEulerAngles = yeniAci;
 									HareketYonuX = 0;
 									HareketYonuY = 0;
@@ -215,9 +210,8 @@ public class KameraKontrol : MonoBehaviour
 							// length.
 							if ((!(transform.localEulerAngles.x >= 45)))
 							{
-								var x = transform.localEulerAngles.x - 4;
 								Vector3 yeniAci = transform.localEulerAngles;
-								yeniAci.x = x;
+								yeniAci.x -= 4;
 								transform.localEulerAngles = yeniAci;
 								HareketYonuX = 0;
 								HareketYonuY = 0;
@@ -226,9 +220,8 @@ public class KameraKontrol : MonoBehaviour
 							{
 								if ((!(transform.localEulerAngles.x >= 359.99f)))
 								{
-									var x = transform.localEulerAngles.x - 4;
 									Vector3 yeniAci = transform.localEulerAngles;
-									yeniAci.x = x;
+									yeniAci.x -= 4;
 									transform.localEulerAngles = yeniAci;
 									HareketYonuX = 0;
 									HareketYonuY = 0;
@@ -239,9 +232,8 @@ public class KameraKontrol : MonoBehaviour
 						{
 							if ((!(transform.localEulerAngles.x >= 40)))
 							{
-								var x = transform.localEulerAngles.x + 4;
 								Vector3 yeniAci = transform.localEulerAngles;
-								yeniAci.x = x;
+								yeniAci.x += 4;
 								transform.localEulerAngles = yeniAci;
 								HareketYonuX = 0;
 								HareketYonuY = 0;
@@ -250,9 +242,8 @@ public class KameraKontrol : MonoBehaviour
 							{
 								if ((!(transform.localEulerAngles.x >= 359.99f)))
 								{
-									var x = transform.localEulerAngles.x + 4;
 									Vector3 yeniAci = transform.localEulerAngles;
-									yeniAci.x = x;
+									yeniAci.x += 4;
 									transform.localEulerAngles = yeniAci;
 									HareketYonuX = 0;
 									HareketYonuY = 0;
@@ -268,9 +259,8 @@ public class KameraKontrol : MonoBehaviour
 				ParmakPozisyonu = parmak.position;
 				HareketYonuX = 0;
 				HareketYonuY = 0;
-				var z = 0;
 				Vector3 donus = transform.localEulerAngles;
-				donus.z = z;
+				donus.z = 0;
 				transform.localEulerAngles = donus;
 			}
 			else if (((parmak.phase == TouchPhase.Ended || parmak.phase == TouchPhase.Canceled)))

@@ -90,11 +90,10 @@ public class KameraKontrolGaleri : MonoBehaviour
 				ParmakPozisyonu = parmak.position;
 				HareketYonuX = ParmakHareketEderken.x / Screen.width;
 				HareketYonuY = ParmakHareketEderken.y / Screen.height;
-				var z = 0;
 				// Roll is forced back to zero on every move so that yaw and pitch steps never
 				// leave the camera tilted.
 				Vector3 donus = transform.localEulerAngles;
-				donus.z = z;
+				donus.z = 0;
 				transform.localEulerAngles = donus;
 				// Moves of 2 pixels or less on both axes are treated as jitter and turn nothing.
 				if (((ParmakHareketEderken.x > 2 || ParmakHareketEderken.x < -2 || ParmakHareketEderken.y < -2 || !(ParmakHareketEderken.y <= 2))))
@@ -107,9 +106,8 @@ public class KameraKontrolGaleri : MonoBehaviour
 						{
 							if ((!(transform.localEulerAngles.y >= RotasyonSinirDegeri)))
 							{
-								var y = transform.localEulerAngles.y + 4;
 								Vector3 yeniAci = transform.localEulerAngles;
-								yeniAci.y = y;
+								yeniAci.y += 4;
 								transform.localEulerAngles = yeniAci;
 								HareketYonuX = 0;
 								HareketYonuY = 0;
@@ -121,9 +119,8 @@ public class KameraKontrolGaleri : MonoBehaviour
 							{
 								if ((!(transform.localEulerAngles.y >= 359.99f)))
 								{
-									var y = transform.localEulerAngles.y + 4;
 									Vector3 yeniAci = transform.localEulerAngles;
-									yeniAci.y = y;
+									yeniAci.y += 4;
 									transform.localEulerAngles = yeniAci;
 									HareketYonuX = 0;
 									HareketYonuY = 0;
@@ -134,9 +131,8 @@ public class KameraKontrolGaleri : MonoBehaviour
 						{
 							if ((!(transform.localEulerAngles.y >= RotasyonSinirDegeri2)))
 							{
-								var y = transform.localEulerAngles.y - 4;
 								Vector3 yeniAci = transform.localEulerAngles;
-								yeniAci.y = y;
+								yeniAci.y -= 4;
 								transform.localEulerAngles = yeniAci;
 								HareketYonuX = 0;
 								HareketYonuY = 0;
@@ -145,9 +141,8 @@ public class KameraKontrolGaleri : MonoBehaviour
 							{
 								if ((!(transform.localEulerAngles.y >= 359.99f)))
 								{
-									var y = transform.localEulerAngles.y - 4;
 									Vector3 yeniAci = transform.localEulerAngles;
-									yeniAci.y = y;
+									yeniAci.y -= 4;
 									transform.localEulerAngles = yeniAci;
 									HareketYonuX = 0;
 									HareketYonuY = 0;
@@ -163,9 +158,8 @@ public class KameraKontrolGaleri : MonoBehaviour
 							// wrapped side, moving a fixed 4 degrees per step.
 							if ((!(transform.localEulerAngles.x >= 45)))
 							{
-								var x = transform.localEulerAngles.x - 4;
 								Vector3 yeniAci = transform.localEulerAngles;
-								yeniAci.x = x;
+								yeniAci.x -= 4;
 								transform.localEulerAngles = yeniAci;
 								HareketYonuX = 0;
 								HareketYonuY = 0;
@@ -174,9 +168,8 @@ public class KameraKontrolGaleri : MonoBehaviour
 							{
 								if ((!(transform.localEulerAngles.x >= 359.99f)))
 								{
-									var x = transform.localEulerAngles.x - 4;
 									Vector3 yeniAci = transform.localEulerAngles;
-									yeniAci.x = x;
+									yeniAci.x -= 4;
 									transform.localEulerAngles = yeniAci;
 									HareketYonuX = 0;
 									HareketYonuY = 0;
@@ -187,9 +180,8 @@ public class KameraKontrolGaleri : MonoBehaviour
 						{
 							if ((!(transform.localEulerAngles.x >= 40)))
 							{
-								var x = transform.localEulerAngles.x + 4;
 								Vector3 yeniAci = transform.localEulerAngles;
-								yeniAci.x = x;
+								yeniAci.x += 4;
 								transform.localEulerAngles = yeniAci;
 								HareketYonuX = 0;
 								HareketYonuY = 0;
@@ -198,9 +190,8 @@ public class KameraKontrolGaleri : MonoBehaviour
 							{
 								if ((!(transform.localEulerAngles.x >= 359.99f)))
 								{
-									var x = transform.localEulerAngles.x + 4;
 									Vector3 yeniAci = transform.localEulerAngles;
-									yeniAci.x = x;
+									yeniAci.x += 4;
 									transform.localEulerAngles = yeniAci;
 									HareketYonuX = 0;
 									HareketYonuY = 0;
@@ -216,9 +207,8 @@ public class KameraKontrolGaleri : MonoBehaviour
 				ParmakPozisyonu = parmak.position;
 				HareketYonuX = 0;
 				HareketYonuY = 0;
-				var z = 0;
 				Vector3 donus = transform.localEulerAngles;
-				donus.z = z;
+				donus.z = 0;
 				transform.localEulerAngles = donus;
 			}
 			else if (((parmak.phase == TouchPhase.Ended || parmak.phase == TouchPhase.Canceled)))

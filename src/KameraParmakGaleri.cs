@@ -71,18 +71,16 @@ public class KameraParmakGaleri : MonoBehaviour
 						{
 							// World euler angles are used and yaw is unbounded, so repeated swipes
 							// spin fully around.
-							var y = transform.eulerAngles.y + 5;
 							Vector3 yeniAci = transform.eulerAngles;
-							yeniAci.y = y;
+							yeniAci.y += 5;
 							transform.eulerAngles = yeniAci;
 							HareketYonuX = 0;
 							HareketYonuY = 0;
 						}
 						else
 						{
-							var y = transform.eulerAngles.y - 5;
 							Vector3 yeniAci = transform.eulerAngles;
-							yeniAci.y = y;
+							yeniAci.y -= 5;
 							transform.eulerAngles = yeniAci;
 							HareketYonuX = 0;
 							HareketYonuY = 0;

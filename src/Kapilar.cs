@@ -222,11 +222,9 @@ public class Kapilar : MonoBehaviour
                 SolOnKapiAcikmi = true;
                 // Pressed button pose is 18.5 degrees about local X; the release branch sets X
                 // back to 0 and keeps Y and Z.
-                float y = 18.5f;
-                Vector3 vec = Dugme.transform.localEulerAngles;
-                Vector3 direction = vec;
-                direction.x = y;
-                Dugme.transform.localEulerAngles = direction;
+                Vector3 aci = Dugme.transform.localEulerAngles;
+                aci.x = 18.5f;
+                Dugme.transform.localEulerAngles = aci;
                 audio.PlayOneShot(DugmeSesi);
                 // Started by name and never stopped, so a second tap within the 3 s delay runs the
                 // close coroutine alongside the open one, and the later animation wins.
@@ -235,11 +233,9 @@ public class Kapilar : MonoBehaviour
             else
             {
                 SolOnKapiAcikmi = false;
-                int q = 0;
-                Vector3 vec = Dugme.transform.localEulerAngles;
-                Vector3 direction = vec;
-                direction.x = q;
-                Dugme.transform.localEulerAngles = direction;
+                Vector3 aci = Dugme.transform.localEulerAngles;
+                aci.x = 0;
+                Dugme.transform.localEulerAngles = aci;
                 audio.PlayOneShot(DugmeSesi);
                 StartCoroutine("SolOnKapiKapat");            
             
@@ -253,22 +249,18 @@ public class Kapilar : MonoBehaviour
             if (SolBagajKapiAcikmi == false)
             {
                 SolBagajKapiAcikmi = true;
-                float y = 18.5f;
-                Vector3 vec = Dugme.transform.localEulerAngles;
-                Vector3 direction = vec;
-                direction.x = y;
-                Dugme.transform.localEulerAngles = direction;
+                Vector3 aci = Dugme.transform.localEulerAngles;
+                aci.x = 18.5f;
+                Dugme.transform.localEulerAngles = aci;
                 audio.PlayOneShot(DugmeSesi);            
                 StartCoroutine("SolBagajAc");
             }
             else
             {
                 SolBagajKapiAcikmi = false;
-                int q = 0;
-                Vector3 vec = Dugme.transform.localEulerAngles;
-                Vector3 direction = vec;
-                direction.x = q;
-                Dugme.transform.localEulerAngles = direction;
+                Vector3 aci = Dugme.transform.localEulerAngles;
+                aci.x = 0;
+                Dugme.transform.localEulerAngles = aci;
                 audio.PlayOneShot(DugmeSesi);          
                 StartCoroutine("SolBagajKapat");            
             }       
@@ -280,22 +272,18 @@ public class Kapilar : MonoBehaviour
             if (SagOnKapiAcikmi == false)
             {
                 SagOnKapiAcikmi = true;
-                float y = 18.5f;
-                Vector3 vec = Dugme.transform.localEulerAngles;
-                Vector3 direction = vec;
-                direction.x = y;
-                Dugme.transform.localEulerAngles = direction;
+                Vector3 aci = Dugme.transform.localEulerAngles;
+                aci.x = 18.5f;
+                Dugme.transform.localEulerAngles = aci;
                 audio.PlayOneShot(DugmeSesi);
                 StartCoroutine("SagOnKapiAc");
             }
             else
             {
                 SagOnKapiAcikmi = false;
-                int q = 0;
-                Vector3 vec = Dugme.transform.localEulerAngles;
-                Vector3 direction = vec;
-                direction.x = q;
-                Dugme.transform.localEulerAngles = direction;
+                Vector3 aci = Dugme.transform.localEulerAngles;
+                aci.x = 0;
+                Dugme.transform.localEulerAngles = aci;
                 audio.PlayOneShot(DugmeSesi);            
                 StartCoroutine("SagOnKapiKapat");            
             
@@ -309,22 +297,18 @@ public class Kapilar : MonoBehaviour
             if (SagBagajKapiAcikmi == false)
             {
                 SagBagajKapiAcikmi = true;
-                float y = 18.5f;
-                Vector3 vec = Dugme.transform.localEulerAngles;
-                Vector3 direction = vec;
-                direction.x = y;
-                Dugme.transform.localEulerAngles = direction;
+                Vector3 aci = Dugme.transform.localEulerAngles;
+                aci.x = 18.5f;
+                Dugme.transform.localEulerAngles = aci;
                 audio.PlayOneShot(DugmeSesi);             
                 StartCoroutine("SagBagajAc");
             }
             else
             {
                 SagBagajKapiAcikmi = false;
-                int q = 0;
-                Vector3 vec = Dugme.transform.localEulerAngles;
-                Vector3 direction = vec;
-                direction.x = q;
-                Dugme.transform.localEulerAngles = direction;
+                Vector3 aci = Dugme.transform.localEulerAngles;
+                aci.x = 0;
+                Dugme.transform.localEulerAngles = aci;
                 audio.PlayOneShot(DugmeSesi);            
                 StartCoroutine("SagBagajKapat");            
             }       
@@ -335,11 +319,9 @@ public class Kapilar : MonoBehaviour
             if (SagArkaKapiAcikmi == false)
             {
                 SagArkaKapiAcikmi = true;
-                float y = 18.5f;
-                Vector3 vec = Dugme.transform.localEulerAngles;
-                Vector3 direction = vec;
-                direction.x = y;
-                Dugme.transform.localEulerAngles = direction;
+                Vector3 aci = Dugme.transform.localEulerAngles;
+                aci.x = 18.5f;
+                Dugme.transform.localEulerAngles = aci;
                 audio.PlayOneShot( DugmeSesi);
                 
                 StartCoroutine("SagOrtaKapiAc");
@@ -347,11 +329,9 @@ public class Kapilar : MonoBehaviour
             else
             {
                 SagArkaKapiAcikmi = false;
-                int q = 0;
-                Vector3 vec = Dugme.transform.localEulerAngles;
-                Vector3 direction = vec;
-                direction.x = q;
-                Dugme.transform.localEulerAngles = direction;
+                Vector3 aci = Dugme.transform.localEulerAngles;
+                aci.x = 0;
+                Dugme.transform.localEulerAngles = aci;
                 audio.PlayOneShot(DugmeSesi);
               
                 StartCoroutine("SagOrtaKapiKapat");

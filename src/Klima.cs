@@ -101,11 +101,9 @@ public class Klima : MonoBehaviour
                 {
                     KlimaAcikmi = true;
                     // Pressed pose is -70 degrees about local Y; off is 0.
-                    int y = -70;
-                    Vector3 vec = Dugme.transform.localEulerAngles;
-                    Vector3 direction = vec;
-                    direction.y = y;
-                    Dugme.transform.localEulerAngles = direction;
+                    Vector3 aci = Dugme.transform.localEulerAngles;
+                    aci.y = -70;
+                    Dugme.transform.localEulerAngles = aci;
                     audio.PlayOneShot(DugmeSesi);
                     if (HicUyariVerdimi == false)
                     {
@@ -128,11 +126,9 @@ public class Klima : MonoBehaviour
                 else
                 {
                     KlimaAcikmi = false;
-                    int q = 0;
-                    Vector3 vec = Dugme.transform.localEulerAngles;
-                    Vector3 direction = vec;
-                    direction.y = q;
-                    Dugme.transform.localEulerAngles = direction;
+                    Vector3 aci = Dugme.transform.localEulerAngles;
+                    aci.y = 0;
+                    Dugme.transform.localEulerAngles = aci;
                     audio.PlayOneShot(DugmeSesi);    
                 }
             }                        
@@ -147,21 +143,17 @@ public class Klima : MonoBehaviour
                 if (KlimaModu == "Soguk")
                 {
                     KlimaModu = "Sicak";
-                    int y = -70;
-                    Vector3 vec = Dugme.transform.localEulerAngles;
-                    Vector3 direction = vec;
-                    direction.y = y;
-                    Dugme.transform.localEulerAngles = direction;
+                    Vector3 aci = Dugme.transform.localEulerAngles;
+                    aci.y = -70;
+                    Dugme.transform.localEulerAngles = aci;
                     audio.PlayOneShot(DugmeSesi);
                 }
                 else
                 {
                     KlimaModu = "Soguk";
-                    int q = 0;
-                    Vector3 vec = Dugme.transform.localEulerAngles;
-                    Vector3 direction = vec;
-                    direction.y = q;
-                    Dugme.transform.localEulerAngles = direction;
+                    Vector3 aci = Dugme.transform.localEulerAngles;
+                    aci.y = 0;
+                    Dugme.transform.localEulerAngles = aci;
                     audio.PlayOneShot(DugmeSesi);
                 } 
             }

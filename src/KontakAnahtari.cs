@@ -137,14 +137,12 @@ public class KontakAnahtari : MonoBehaviour
             if (MotorCalisiyormu == false)
             {
                 // x 40 with z 90 is the key's "on" pose. The off paths set z back to 0.
-                int X = 40;
                 Vector3 XCon = AnahtarModeli.transform.localEulerAngles;
-                XCon.x = X;
+                XCon.x = 40;
                 AnahtarModeli.transform.localEulerAngles = XCon;
 
-                int Z = 90;
                 Vector3 ZCon = AnahtarModeli.transform.localEulerAngles;
-                ZCon.z = Z;
+                ZCon.z = 90;
                 AnahtarModeli.transform.localEulerAngles = ZCon;
 
                 // The shutdown fade leaves the volume at 0.2, so it is raised again before the
@@ -156,14 +154,12 @@ public class KontakAnahtari : MonoBehaviour
             }
             else
             {
-                int X = 40;
                 Vector3 XCon = AnahtarModeli.transform.localEulerAngles;
-                XCon.x = X;
+                XCon.x = 40;
                 AnahtarModeli.transform.localEulerAngles = XCon;
 
-                int Z = 0;
                 Vector3 ZCon = AnahtarModeli.transform.localEulerAngles;
-                ZCon.z = Z;
+                ZCon.z = 0;
                 AnahtarModeli.transform.localEulerAngles = ZCon;
 
                 AnahtarModeli.audio.minDistance = 20;
@@ -206,14 +202,12 @@ public class KontakAnahtari : MonoBehaviour
         // warning.
         if (VitesGecisi.GecerliVites != "N" && AnaMenu.VitesTipi == "Man")
         {
-            int X = 40;
             Vector3 XCon = AnahtarModeli.transform.localEulerAngles;
-            XCon.x = X;
+            XCon.x = 40;
             AnahtarModeli.transform.localEulerAngles = XCon;
 
-            int Z = 0;
             Vector3 ZCon = AnahtarModeli.transform.localEulerAngles;
-            ZCon.z = Z;
+            ZCon.z = 0;
             AnahtarModeli.transform.localEulerAngles = ZCon;
 
             AnahtarModeli.audio.minDistance = 20;
@@ -239,14 +233,12 @@ public class KontakAnahtari : MonoBehaviour
     /// </summary>
     public IEnumerator KontakKapatBekleme()
     {
-        int X = 40;
         Vector3 XCon = AnahtarModeli.transform.localEulerAngles;
-        XCon.x = X;
+        XCon.x = 40;
         AnahtarModeli.transform.localEulerAngles = XCon;
 
-        int Z = 0;
         Vector3 ZCon = AnahtarModeli.transform.localEulerAngles;
-        ZCon.z = Z;
+        ZCon.z = 0;
         AnahtarModeli.transform.localEulerAngles = ZCon;
 
         MotorCalisiyormu = false;
@@ -297,23 +289,20 @@ public class KontakAnahtari : MonoBehaviour
 
         // The needle angle is fuel minus 100. A full 100 gives 0°, and 40 gives -60°, which Unity
         // stores as 300°.
-        float BenzinHesap = AnaMenu.ToplamBenzinMiktari -100;
         Vector3 BenzinIcon = BenzinIbresi.transform.localEulerAngles;
-        BenzinIcon.y = BenzinHesap;
+        BenzinIcon.y = AnaMenu.ToplamBenzinMiktari - 100;
         BenzinIbresi.transform.localEulerAngles = BenzinIcon;
 
         // An empty tank switches the engine off. As with the stall, this runs once because the
         // flag is cleared immediately.
         if (MotorCalisiyormu == true && AnaMenu.ToplamBenzinMiktari <= 0)
         {
-            int X = 40;
             Vector3 XCon = AnahtarModeli.transform.localEulerAngles;
-            XCon.x = X;
+            XCon.x = 40;
             AnahtarModeli.transform.localEulerAngles = XCon;
 
-            int Z = 0;
             Vector3 ZCon = AnahtarModeli.transform.localEulerAngles;
-            ZCon.z = Z;
+            ZCon.z = 0;
             AnahtarModeli.transform.localEulerAngles = ZCon;
 
             AnahtarModeli.audio.minDistance = 20;
@@ -329,9 +318,8 @@ public class KontakAnahtari : MonoBehaviour
             // above 295 or below 60. At 50 steps per second that is 0.005° per second.
             if (HararetIbresi.transform.localEulerAngles.y > 295 || HararetIbresi.transform.localEulerAngles.y < 60)
             {
-                float HararetDegeri = HararetIbresi.transform.localEulerAngles.y + 0.0001f;
                 Vector3 Hararetler = HararetIbresi.transform.localEulerAngles;
-                Hararetler.y = HararetDegeri;
+                Hararetler.y += 0.0001f;
                 HararetIbresi.transform.localEulerAngles = Hararetler;
             }
 
@@ -340,9 +328,8 @@ public class KontakAnahtari : MonoBehaviour
         {
             if (HararetIbresi.transform.localEulerAngles.y > 295 || HararetIbresi.transform.localEulerAngles.y < 60)
             {
-                float HararetDegeri = HararetIbresi.transform.localEulerAngles.y - 0.0001f;
                 Vector3 Hararetler = HararetIbresi.transform.localEulerAngles;
-                Hararetler.y = HararetDegeri;
+                Hararetler.y -= 0.0001f;
                 HararetIbresi.transform.localEulerAngles = Hararetler;
             }
             OtobusModel.audio.minDistance = 0;

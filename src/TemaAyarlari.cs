@@ -93,6 +93,6 @@ public class TemaAyarlari : MonoBehaviour
 	{
 		// Tilting the device sideways writes the y part of the wheel rotations directly, so they
 		// turn with the tilt; dividing by three narrows how far they turn.
-		if(NesneKimligi =="Otobus"){float taht = Input.acceleration.x/3;Quaternion DonmeSolHedefi = SolTeker.transform.rotation;DonmeSolHedefi.y = taht;SolTeker.transform.rotation = DonmeSolHedefi;float saht = Input.acceleration.x/3;Quaternion DonmeSagHedefi = SagTeker.transform.rotation;DonmeSagHedefi.y = saht;SagTeker.transform.rotation = DonmeSagHedefi;}
+		if(NesneKimligi =="Otobus"){Quaternion DonmeSolHedefi = SolTeker.transform.rotation;DonmeSolHedefi.y = Input.acceleration.x/3;SolTeker.transform.rotation = DonmeSolHedefi;Quaternion DonmeSagHedefi = SagTeker.transform.rotation;DonmeSagHedefi.y = Input.acceleration.x/3;SagTeker.transform.rotation = DonmeSagHedefi;}
 	}
 }

@@ -99,33 +99,28 @@ public class VitesGecisi : MonoBehaviour {
 				case 20:
 					// localEulerAngles.y reads back normalized to 0..360, so subtracting 20 works
 					// on that normalized value.
-					var konum = DevirIbresi.transform.localEulerAngles.y - 20;
 					var konumV3 = DevirIbresi.transform.localEulerAngles;
-					konumV3.y = konum;
+					konumV3.y -= 20;
 					DevirIbresi.transform.localEulerAngles = konumV3;
 					break;
 				case 40:
-					var konum2 = DevirIbresi.transform.localEulerAngles.y - 20;
 					var konumV3_2 = DevirIbresi.transform.localEulerAngles;
-					konumV3_2.y = konum2;
+					konumV3_2.y -= 20;
 					DevirIbresi.transform.localEulerAngles = konumV3_2;
 					break;
 				case 60:
-					var konum3 = DevirIbresi.transform.localEulerAngles.y - 20;
 					var konumV3_3 = DevirIbresi.transform.localEulerAngles;
-					konumV3_3.y = konum3;
+					konumV3_3.y -= 20;
 					DevirIbresi.transform.localEulerAngles = konumV3_3;
 					break;
 				case 80:
-					var konum4 = DevirIbresi.transform.localEulerAngles.y - 20;
 					var konumV3_4 = DevirIbresi.transform.localEulerAngles;
-					konumV3_4.y = konum4;
+					konumV3_4.y -= 20;
 					DevirIbresi.transform.localEulerAngles = konumV3_4;
 					break;
 				case 100:
-					var konum5 = 300;
 					var konumV3_5 = DevirIbresi.transform.localEulerAngles;
-					konumV3_5.y = konum5;
+					konumV3_5.y = 300;
 					DevirIbresi.transform.localEulerAngles = konumV3_5;
 					break;
 				}
@@ -163,17 +158,14 @@ public class VitesGecisi : MonoBehaviour {
 						PlayerCar_Script.MotorGecerliVites = 0;
 						// The 3D lever angles for each gear are fixed poses; R uses the same pose
 						// as 5.
-						var konum = 0;
 						var konumV3 = Vites3D.transform.localEulerAngles;
-						konumV3.x = konum;
+						konumV3.x = 0;
 						Vites3D.transform.localEulerAngles = konumV3;
-						var konum2 = 0;
 						var konumV3_2 = Vites3D.transform.localEulerAngles;
-						konumV3_2.y = konum2;
+						konumV3_2.y = 0;
 						Vites3D.transform.localEulerAngles = konumV3_2;
-						var konum3 = 0;
 						var konumV3_3 = Vites3D.transform.localEulerAngles;
-						konumV3_3.z = konum3;
+						konumV3_3.z = 0;
 						Vites3D.transform.localEulerAngles = konumV3_3;
 						// The needle drops only when the shift happens above 50 speed units.
 						if(PlayerCar_Script.AracHizi > 50) SaymaIzni = true;
@@ -184,17 +176,14 @@ public class VitesGecisi : MonoBehaviour {
 						GecerliVites = "1";
 						// Gears 1 and R both map to engine gear 0, and 2..5 to 1..4.
 						PlayerCar_Script.MotorGecerliVites = 0;
-						var konum4 = 28;
 						var konumV3_4 = Vites3D.transform.localEulerAngles;
-						konumV3_4.x = konum4;
+						konumV3_4.x = 28;
 						Vites3D.transform.localEulerAngles = konumV3_4;
-						var konum5 = -15;
 						var konumV3_5 = Vites3D.transform.localEulerAngles;
-						konumV3_5.y = konum5;
+						konumV3_5.y = -15;
 						Vites3D.transform.localEulerAngles = konumV3_5;
-						var konum6 = 24;
 						var konumV3_6 = Vites3D.transform.localEulerAngles;
-						konumV3_6.z = konum6;
+						konumV3_6.z = 24;
 						Vites3D.transform.localEulerAngles = konumV3_6;
 						if(PlayerCar_Script.AracHizi > 50) SaymaIzni = true;
 						break;
@@ -203,17 +192,14 @@ public class VitesGecisi : MonoBehaviour {
 						Vites2.texture = Daire;
 						GecerliVites = "2";
 						PlayerCar_Script.MotorGecerliVites = 1;
-						var konum7 = -28;
 						var konumV3_7 = Vites3D.transform.localEulerAngles;
-						konumV3_7.x = konum7;
+						konumV3_7.x = -28;
 						Vites3D.transform.localEulerAngles = konumV3_7;
-						var konum8 = 15;
 						var konumV3_8 = Vites3D.transform.localEulerAngles;
-						konumV3_8.y = konum8;
+						konumV3_8.y = 15;
 						Vites3D.transform.localEulerAngles = konumV3_8;
-						var konum9 = 24;
 						var konumV3_9 = Vites3D.transform.localEulerAngles;
-						konumV3_9.z = konum9;
+						konumV3_9.z = 24;
 						Vites3D.transform.localEulerAngles = konumV3_9;
 						if(PlayerCar_Script.AracHizi > 50) SaymaIzni = true;
 						break;
@@ -222,17 +208,14 @@ public class VitesGecisi : MonoBehaviour {
 						Vites3.texture = Daire;
 						GecerliVites = "3";
 						PlayerCar_Script.MotorGecerliVites = 2;
-						var konum10 = 24;
 						var konumV3_10 = Vites3D.transform.localEulerAngles;
-						konumV3_10.x = konum10;
+						konumV3_10.x = 24;
 						Vites3D.transform.localEulerAngles = konumV3_10;
-						var konum11 = 0;
 						var konumV3_11 = Vites3D.transform.localEulerAngles;
-						konumV3_11.y = konum11;
+						konumV3_11.y = 0;
 						Vites3D.transform.localEulerAngles = konumV3_11;
-						var konum12 = 0;
 						var konumV3_12 = Vites3D.transform.localEulerAngles;
-						konumV3_12.z = konum12;
+						konumV3_12.z = 0;
 						Vites3D.transform.localEulerAngles = konumV3_12;
 						if(PlayerCar_Script.AracHizi > 50) SaymaIzni = true;
 						break;
@@ -241,17 +224,14 @@ public class VitesGecisi : MonoBehaviour {
 						Vites4.texture = Daire;
 						GecerliVites = "4";
 						PlayerCar_Script.MotorGecerliVites = 3;
-						var konum13 = -24;
 						var konumV3_13 = Vites3D.transform.localEulerAngles;
-						konumV3_13.x = konum13;
+						konumV3_13.x = -24;
 						Vites3D.transform.localEulerAngles = konumV3_13;
-						var konum14 = 0;
 						var konumV3_14 = Vites3D.transform.localEulerAngles;
-						konumV3_14.y = konum14;
+						konumV3_14.y = 0;
 						Vites3D.transform.localEulerAngles = konumV3_14;
-						var konum15 = 0;
 						var konumV3_15 = Vites3D.transform.localEulerAngles;
-						konumV3_15.z = konum15;
+						konumV3_15.z = 0;
 						Vites3D.transform.localEulerAngles = konumV3_15;
 						if(PlayerCar_Script.AracHizi > 50) SaymaIzni = true;
 						break;
@@ -260,17 +240,14 @@ public class VitesGecisi : MonoBehaviour {
 						Vites5.texture = Daire;
 						GecerliVites = "5";
 						PlayerCar_Script.MotorGecerliVites = 4;
-						var konum16 = 28;
 						var konumV3_16 = Vites3D.transform.localEulerAngles;
-						konumV3_16.x = konum16;
+						konumV3_16.x = 28;
 						Vites3D.transform.localEulerAngles = konumV3_16;
-						var konum17 = 15;
 						var konumV3_17 = Vites3D.transform.localEulerAngles;
-						konumV3_17.y = konum17;
+						konumV3_17.y = 15;
 						Vites3D.transform.localEulerAngles = konumV3_17;
-						var konum18 = -24;
 						var konumV3_18 = Vites3D.transform.localEulerAngles;
-						konumV3_18.z = konum18;
+						konumV3_18.z = -24;
 						Vites3D.transform.localEulerAngles = konumV3_18;
 						if(PlayerCar_Script.AracHizi > 50) SaymaIzni = true;
 						break;
@@ -283,17 +260,14 @@ public class VitesGecisi : MonoBehaviour {
 							VitesR.texture = Daire;
 							GecerliVites = "R";
 							PlayerCar_Script.MotorGecerliVites = 0;
-							var konum19 = -28;
 							var konumV3_19 = Vites3D.transform.localEulerAngles;
-							konumV3_19.x = konum19;
+							konumV3_19.x = -28;
 							Vites3D.transform.localEulerAngles = konumV3_19;
-							var konum20 = 15;
 							var konumV3_20 = Vites3D.transform.localEulerAngles;
-							konumV3_20.y = konum20;
+							konumV3_20.y = 15;
 							Vites3D.transform.localEulerAngles = konumV3_20;
-							var konum21 = -24;
 							var konumV3_21 = Vites3D.transform.localEulerAngles;
-							konumV3_21.z = konum21;
+							konumV3_21.z = -24;
 							Vites3D.transform.localEulerAngles = konumV3_21;
 							GeriVitesSolLamba.enabled = true;
 							GeriVitesSagLamba.enabled = true;
@@ -327,17 +301,14 @@ public class VitesGecisi : MonoBehaviour {
 							VitesleriTemizle();
 							GecerliVites = "R";
 							PlayerCar_Script.MotorGecerliVites = 0;
-							var konum19 = -28;
 							var konumV3_19 = Vites3D.transform.localEulerAngles;
-							konumV3_19.x = konum19;
+							konumV3_19.x = -28;
 							Vites3D.transform.localEulerAngles = konumV3_19;
-							var konum20 = 15;
 							var konumV3_20 = Vites3D.transform.localEulerAngles;
-							konumV3_20.y = konum20;
+							konumV3_20.y = 15;
 							Vites3D.transform.localEulerAngles = konumV3_20;
-							var konum21 = -24;
 							var konumV3_21 = Vites3D.transform.localEulerAngles;
-							konumV3_21.z = konum21;
+							konumV3_21.z = -24;
 							Vites3D.transform.localEulerAngles = konumV3_21;
 							GeriVitesSolLamba.enabled = true;
 							GeriVitesSagLamba.enabled = true;
@@ -361,17 +332,14 @@ public class VitesGecisi : MonoBehaviour {
 						GeriVitesSolLamba.enabled = false;
 						GeriVitesSagLamba.enabled = false;
 						PlayerCar_Script.MotorGecerliVites = 4;
-						var konum22= 28;
 						var konumV3_22 = Vites3D.transform.localEulerAngles;
-						konumV3_22.x = konum22;
+						konumV3_22.x = 28;
 						Vites3D.transform.localEulerAngles = konumV3_22;
-						var konum23= 15;
 						var konumV3_23 = Vites3D.transform.localEulerAngles;
-						konumV3_23.y = konum23;
+						konumV3_23.y = 15;
 						Vites3D.transform.localEulerAngles = konumV3_23;
-						var konum24= -24;
 						var konumV3_24 = Vites3D.transform.localEulerAngles;
-						konumV3_24.z = konum24;
+						konumV3_24.z = -24;
 						Vites3D.transform.localEulerAngles = konumV3_24;
 						if(PlayerCar_Script.AracHizi > 50) SaymaIzni = true;
 					}
