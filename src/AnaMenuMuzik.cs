@@ -20,8 +20,8 @@ public class AnaMenuMuzik : MonoBehaviour {
 
 			// Integer Range excludes the upper bound, so this yields 0..4 and every track can
 			// play.
-			int silah=(int)Mathf.Round(Random.Range(0,5));
-			switch (silah) {
+			int muzikSecimi=(int)Mathf.Round(Random.Range(0,5));
+			switch (muzikSecimi) {
 				case 0:
 					audio.PlayOneShot(Muzik1);
 					break;

@@ -47,10 +47,10 @@ public class DireksiyonKontolleri : MonoBehaviour {
 			// component, not into an Euler angle.
 			float DSAci = Input.acceleration.x;			
 			DSAci /=1.2f;										
-			Quaternion localEulerAngles;								
-			localEulerAngles = DireksiyonSimidi.transform.localRotation;												
-			localEulerAngles.y = DSAci;												
-			DireksiyonSimidi.transform.localRotation = localEulerAngles;						
+			Quaternion DSRotasyon;								
+			DSRotasyon = DireksiyonSimidi.transform.localRotation;												
+			DSRotasyon.y = DSAci;												
+			DireksiyonSimidi.transform.localRotation = DSRotasyon;						
 			
 			ToplamParaGUI.text = AnaMenu.ToplamPara + " TL";
 			

@@ -27,10 +27,10 @@ public class EmniyetKemeriKontrolu : MonoBehaviour
 		if (Nesne.tag == "Otobus" && !TemasEttimi)
 		{
 			// Random.Range(10, 30) with ints gives 10..29 seconds before the seatbelt check.
-			int x = (int)Mathf.Round(UnityEngine.Random.Range(10, 30));
+			int beklemeSuresi = (int)Mathf.Round(UnityEngine.Random.Range(10, 30));
 			TemasEttimi = true;
 			Ucak.KalkisIzni = true;
-			yield return new UnityEngine.WaitForSeconds(x);
+			yield return new UnityEngine.WaitForSeconds(beklemeSuresi);
 			Mikrofon.UzunYolaCikildimi = true;
 			if (!EmniyetKemeriFn.EmniyetKemeriTakilimi)
 			{
@@ -52,12 +52,12 @@ public class EmniyetKemeriKontrolu : MonoBehaviour
 			// and the road builder moves 1014.825 units ahead on z.
 			yield return new UnityEngine.WaitForSeconds(1);
 			Destroy(Kasaba);
-			Vector3 position = YolKapatimObjesi.transform.position;
-			position.y = 1.23f;
-			YolKapatimObjesi.transform.position = position;
-			Vector3 position2 = YolOlusturucu1.transform.position;
-			position2.z = position2.z + 1014.825f;
-			YolOlusturucu1.transform.position = position2;
+			Vector3 KapatimKonumu = YolKapatimObjesi.transform.position;
+			KapatimKonumu.y = 1.23f;
+			YolKapatimObjesi.transform.position = KapatimKonumu;
+			Vector3 OlusturucuKonumu = YolOlusturucu1.transform.position;
+			OlusturucuKonumu.z = OlusturucuKonumu.z + 1014.825f;
+			YolOlusturucu1.transform.position = OlusturucuKonumu;
 			AnaMenu.YapilanMesafe++;
 		}
 	}

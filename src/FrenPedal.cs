@@ -115,28 +115,28 @@ public class FrenPedal : MonoBehaviour {
 						SolArkaStop.enabled=true;
 						SagArkaStop.enabled=true;
 			
-						var pos = VitesGecisi.GecerliVites;
+						var vites = VitesGecisi.GecerliVites;
 						 	
 							    // Front-wheel brake torque depends on the current gear: 15 for N,
 							    // R, 1 and 3, 10 for 2, 17 for 4 and 20 for 5. A gear string not
 							    // listed here leaves the torque unchanged.
-							    if (pos == "N")
+							    if (vites == "N")
 							    {					
 							   	 FrontLeftWheel.brakeTorque = 15;
 							   	 FrontRightWheel.brakeTorque = 15;
 							   
 							    }
-							    else if (pos == "R")
+							    else if (vites == "R")
 							    {													
 							   	 FrontLeftWheel.brakeTorque = 15;
 							   	 FrontRightWheel.brakeTorque = 15;
 							    }
-							    else if (pos == "1")
+							    else if (vites == "1")
 							    {									
 							   	 FrontLeftWheel.brakeTorque = 15;
 							   	 FrontRightWheel.brakeTorque = 15;
 							    }
-							    else if (pos == "2")
+							    else if (vites == "2")
 							    {
 							   	 FrontLeftWheel.brakeTorque = 10;
 							   	 FrontRightWheel.brakeTorque = 10;
@@ -144,19 +144,19 @@ public class FrenPedal : MonoBehaviour {
 							   	 // checks speed itself.
 							   	 StartCoroutine(FrenSesiCal());
 							    }
-							    else if (pos == "3")
+							    else if (vites == "3")
 							    {
 							   	 FrontLeftWheel.brakeTorque = 15;
 							   	 FrontRightWheel.brakeTorque = 15;
 							   	 StartCoroutine(FrenSesiCal());
 							    }
-							    else if (pos == "4")
+							    else if (vites == "4")
 							    {
 							   	 FrontLeftWheel.brakeTorque = 17;
 							   	 FrontRightWheel.brakeTorque = 17;
 							   	 StartCoroutine(FrenSesiCal());
 							    }
-							    else if (pos == "5")
+							    else if (vites == "5")
 							    {
 							   	 FrontLeftWheel.brakeTorque = 20;
 							   	 FrontRightWheel.brakeTorque = 20;

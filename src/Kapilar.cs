@@ -141,7 +141,7 @@ public class Kapilar : MonoBehaviour
 		
 	}
 
-    // Sað Kapýlar // 
+    // Sağ Kapılar // 
 
     IEnumerator SagOnKapiAc()
     {

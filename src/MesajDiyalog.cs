@@ -201,8 +201,8 @@ public class MesajDiyalog : MonoBehaviour
 			int i = 0;
 			while (i < Input.touchCount)
 			{
-				Touch touch2 = Input.GetTouch(i);
-				if ((touch2.phase == TouchPhase.Ended && guiTexture.HitTest(touch2.position)) || (touch2.phase == TouchPhase.Canceled && guiTexture.HitTest(touch2.position)))
+				Touch touch = Input.GetTouch(i);
+				if ((touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position)) || (touch.phase == TouchPhase.Canceled && guiTexture.HitTest(touch.position)))
 				{
 					DiyalogPenceresi.enabled = false;
 					DiyalogPenceresiKapat.enabled = false;

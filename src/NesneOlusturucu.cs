@@ -26,12 +26,12 @@ public class NesneOlusturucu : MonoBehaviour
 			{
 				if (AnaMenu.DetayDaglar == 1)
 				{
-					int cmx = (int)Mathf.Round(UnityEngine.Random.Range(0, 6));
-					if (cmx == 1 || cmx == 3 || cmx == 5)
+					int sans = (int)Mathf.Round(UnityEngine.Random.Range(0, 6));
+					if (sans == 1 || sans == 3 || sans == 5)
 					{
 						yield return new UnityEngine.WaitForSeconds(0.1f);
-						GameObject Bna = (GameObject)Instantiate(Dags, transform.position, transform.rotation);
-						Bna.transform.parent = gameObject.transform;
+						GameObject Dag = (GameObject)Instantiate(Dags, transform.position, transform.rotation);
+						Dag.transform.parent = gameObject.transform;
 						// Ends the coroutine with the spawned mountain parented here, so removing
 						// this spot also removes it.
 						break;

@@ -43,8 +43,8 @@ public class OtoyolParakKlonOlusturucu : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Start()
 	{
-		int x = (int)Mathf.Round(UnityEngine.Random.Range(0, 2));
-		if (x == 1)
+		int sans = (int)Mathf.Round(UnityEngine.Random.Range(0, 2));
+		if (sans == 1)
 		{
 			Quaternion rotation = transform.rotation;
 			rotation.y = 108f;
@@ -69,80 +69,80 @@ public class OtoyolParakKlonOlusturucu : MonoBehaviour
 		{
 			case 0:
 			{
-				GameObject Bna = (GameObject)Instantiate(Ambulans, transform.position, transform.rotation);
-				Bna.transform.parent = gameObject.transform;
+				GameObject Arac = (GameObject)Instantiate(Ambulans, transform.position, transform.rotation);
+				Arac.transform.parent = gameObject.transform;
 				break;
 			}
 			case 1:
 			{
-				GameObject Bna = (GameObject)Instantiate(As950, transform.position, transform.rotation);
-				Bna.transform.parent = gameObject.transform;
+				GameObject Arac = (GameObject)Instantiate(As950, transform.position, transform.rotation);
+				Arac.transform.parent = gameObject.transform;
 				break;
 			}
 			case 2:
 			{
-				GameObject Bna = (GameObject)Instantiate(Forklift, transform.position, transform.rotation);
-				Bna.transform.parent = gameObject.transform;
+				GameObject Arac = (GameObject)Instantiate(Forklift, transform.position, transform.rotation);
+				Arac.transform.parent = gameObject.transform;
 				break;
 			}
 			case 3:
 			{
-				GameObject Bna = (GameObject)Instantiate(KamyonX, transform.position, transform.rotation);
-				Bna.transform.parent = gameObject.transform;
+				GameObject Arac = (GameObject)Instantiate(KamyonX, transform.position, transform.rotation);
+				Arac.transform.parent = gameObject.transform;
 				break;
 			}
 			case 4:
 			{
-				GameObject Bna = (GameObject)Instantiate(Loader, transform.position, transform.rotation);
-				Bna.transform.parent = gameObject.transform;
+				GameObject Arac = (GameObject)Instantiate(Loader, transform.position, transform.rotation);
+				Arac.transform.parent = gameObject.transform;
 				break;
 			}
 			case 5:
 			{
-				GameObject Bna = (GameObject)Instantiate(Traktor, transform.position, transform.rotation);
-				Bna.transform.parent = gameObject.transform;
+				GameObject Arac = (GameObject)Instantiate(Traktor, transform.position, transform.rotation);
+				Arac.transform.parent = gameObject.transform;
 				break;
 			}
 			case 6:
 			{
-				GameObject Bna = (GameObject)Instantiate(OtobusIETT, transform.position, transform.rotation);
-				Bna.transform.parent = gameObject.transform;
+				GameObject Arac = (GameObject)Instantiate(OtobusIETT, transform.position, transform.rotation);
+				Arac.transform.parent = gameObject.transform;
 				break;
 			}
 			case 7:
 			{
-				GameObject Bna = (GameObject)Instantiate(ServisMinibus, transform.position, transform.rotation);
-				Bna.transform.parent = gameObject.transform;
+				GameObject Arac = (GameObject)Instantiate(ServisMinibus, transform.position, transform.rotation);
+				Arac.transform.parent = gameObject.transform;
 				break;
 			}
 			case 8:
 			{
-				GameObject Bna = (GameObject)Instantiate(TirDorseli, transform.position, transform.rotation);
-				Bna.transform.parent = gameObject.transform;
+				GameObject Arac = (GameObject)Instantiate(TirDorseli, transform.position, transform.rotation);
+				Arac.transform.parent = gameObject.transform;
 				break;
 			}
 			case 9:
 			{
-				GameObject Bna = (GameObject)Instantiate(TirNakliye, transform.position, transform.rotation);
-				Bna.transform.parent = gameObject.transform;
+				GameObject Arac = (GameObject)Instantiate(TirNakliye, transform.position, transform.rotation);
+				Arac.transform.parent = gameObject.transform;
 				break;
 			}
 			case 10:
 			{
-				GameObject Bna = (GameObject)Instantiate(Toros, transform.position, transform.rotation);
-				Bna.transform.parent = gameObject.transform;
+				GameObject Arac = (GameObject)Instantiate(Toros, transform.position, transform.rotation);
+				Arac.transform.parent = gameObject.transform;
 				break;
 			}
 			case 11:
 			{
-				GameObject Bna = (GameObject)Instantiate(YakitTankeri, transform.position, transform.rotation);
-				Bna.transform.parent = gameObject.transform;
+				GameObject Arac = (GameObject)Instantiate(YakitTankeri, transform.position, transform.rotation);
+				Arac.transform.parent = gameObject.transform;
 				break;
 			}
 			case 12:
 			{
-				GameObject Bna = (GameObject)Instantiate(YemekServisi, transform.position, transform.rotation);
-				Bna.transform.parent = gameObject.transform;
+				GameObject Arac = (GameObject)Instantiate(YemekServisi, transform.position, transform.rotation);
+				Arac.transform.parent = gameObject.transform;
 				break;
 			}
 		}

@@ -30,10 +30,10 @@ public class ShellDialogum : MonoBehaviour
 	public GameObject Silecekler;
 
 	[NonSerialized]
-	public static float v;
+	public static float HarcanmisBenzin;
 
 	[NonSerialized]
-	public static float c;
+	public static float ToplamTutar;
 
 	public virtual IEnumerator Start()
 	{
@@ -61,18 +61,18 @@ public class ShellDialogum : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnMouseDown()
 	{
-		// The charge uses c as it was left by the last OnTriggerEnter, so the bus must have
-		// entered the station before Buy is clicked.
+		// The charge uses ToplamTutar as it was left by the last OnTriggerEnter, so the bus must
+		// have entered the station before Buy is clicked.
 		if (NesneKimligi == "BenzinYes")
 		{
-			// The tank is filled to the full 200 before c is recomputed, so v and c drop to 0 only
-			// after the payment has been taken.
+			// The tank is filled to the full 200 before ToplamTutar is recomputed, so HarcanmisBenzin
+			// and ToplamTutar drop to 0 only after the payment has been taken.
 			AnaMenu.ToplamBenzinMiktari = 200f;
 			// The money total is an int and can go below zero here, since nothing compares it with
-			// c.
-			AnaMenu.ToplamPara = (int)(AnaMenu.ToplamPara - c);
-			v = 200f - AnaMenu.ToplamBenzinMiktari;
-			c = v * 4f;
+			// ToplamTutar.
+			AnaMenu.ToplamPara = (int)(AnaMenu.ToplamPara - ToplamTutar);
+			HarcanmisBenzin = 200f - AnaMenu.ToplamBenzinMiktari;
+			ToplamTutar = HarcanmisBenzin * 4f;
 			BenzinDialog.enabled = false;
 			BenzinBaslik.enabled = false;
 			BenzinYES.enabled = false;
@@ -122,9 +122,10 @@ public class ShellDialogum : MonoBehaviour
 	{
 		if (NesneKimligi == "BenzinBidonu" && Nesne.name == "Otobus")
 		{
-			// The cost is 4 TL per missing litre, for example 120 L left gives v = 80 and c = 320.
-			v = 200f - AnaMenu.ToplamBenzinMiktari;
-			c = v * 4f;
+			// The cost is 4 TL per missing litre, for example 120 L left gives HarcanmisBenzin = 80
+			// and ToplamTutar = 320.
+			HarcanmisBenzin = 200f - AnaMenu.ToplamBenzinMiktari;
+			ToplamTutar = HarcanmisBenzin * 4f;
 			if (NesneKimligi == "BenzinBidonu")
 			{
 				if (AnaMenu.WLanguage == "English")
@@ -134,8 +135,8 @@ public class ShellDialogum : MonoBehaviour
 					BenzinNO.text = "Cancel";
 					BenzinToplamKapasite.text = "Total Capacity: 200 Lt";
 					BenzinKullanilabilir.text = "Available Fuel: " + Mathf.Round(AnaMenu.ToplamBenzinMiktari) + " LT";
-					BenzinHarcanmis.text = "Free Capacity: " + Mathf.Round(v) + " LT";
-					BenzinTutar.text = "Amount Payment: " + Mathf.Round(c) + " TL";
+					BenzinHarcanmis.text = "Free Capacity: " + Mathf.Round(HarcanmisBenzin) + " LT";
+					BenzinTutar.text = "Amount Payment: " + Mathf.Round(ToplamTutar) + " TL";
 				}
 				else
 				{
@@ -144,8 +145,8 @@ public class ShellDialogum : MonoBehaviour
 					BenzinNO.text = "iptal";
 					BenzinToplamKapasite.text = "Toplam Kapasite: 200 Lt";
 					BenzinKullanilabilir.text = "Kalan Yakit: " + Mathf.Round(AnaMenu.ToplamBenzinMiktari) + " LT";
-					BenzinHarcanmis.text = "Harcanmis Benzin: " + Mathf.Round(v) + " LT";
-					BenzinTutar.text = "Toplam Tutar: " + Mathf.Round(c) + " TL";
+					BenzinHarcanmis.text = "Harcanmis Benzin: " + Mathf.Round(HarcanmisBenzin) + " LT";
+					BenzinTutar.text = "Toplam Tutar: " + Mathf.Round(ToplamTutar) + " TL";
 				}
 				// The dialog is shown on every entry and is hidden only by Buy or Cancel, because
 				// this class has no OnTriggerExit.

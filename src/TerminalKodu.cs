@@ -63,7 +63,7 @@ public class TerminalKodu : MonoBehaviour
 			Kadin3.renderer.enabled = true;
 			// The int form of Random.Range excludes the top value, so the count is 20 to 54.
 			AnaMenu.YolcuSayisi = (int)Mathf.Round(Random.Range(20,55));
-			StartCoroutine(Kisim2());
+			StartCoroutine(BinisSahnesi());
 			UpdateIzni = false;
 		}
     }
@@ -72,7 +72,7 @@ public class TerminalKodu : MonoBehaviour
     /// Cutscene: after three seconds the outside camera shows boarding for eight seconds, then the
     /// bags appear and the road is opened.
     /// </summary>
-    public IEnumerator Kisim2()
+    public IEnumerator BinisSahnesi()
     {
 		yield return new WaitForSeconds(3);
 		DisKamera.enabled = true;

@@ -12,40 +12,40 @@ public class TerminalOlustur : MonoBehaviour
 		switch(TerminalSecici)
 		{
 			case 0:
-			GameObject TerminalOolusturucuT1 = (GameObject)Instantiate(Terminal1,transform.position,transform.rotation);
+			GameObject YeniTerminal1 = (GameObject)Instantiate(Terminal1,transform.position,transform.rotation);
 			// Parenting the terminal to this object means moving or destroying the spawner also
 			// moves or removes the terminal.
-			TerminalOolusturucuT1.transform.parent = gameObject.transform;
+			YeniTerminal1.transform.parent = gameObject.transform;
 			break;
 			
 			case 1:
-			GameObject TerminalOolusturucuT2 = (GameObject)Instantiate(Terminal2,transform.position,transform.rotation);
-			TerminalOolusturucuT2.transform.parent = gameObject.transform;
+			GameObject YeniTerminal2 = (GameObject)Instantiate(Terminal2,transform.position,transform.rotation);
+			YeniTerminal2.transform.parent = gameObject.transform;
 			break;
 			
 			case 2:
-			GameObject TerminalOolusturucuT3 = (GameObject)Instantiate(Terminal3,transform.position,transform.rotation);
-			TerminalOolusturucuT3.transform.parent = gameObject.transform;
+			GameObject YeniTerminal3 = (GameObject)Instantiate(Terminal3,transform.position,transform.rotation);
+			YeniTerminal3.transform.parent = gameObject.transform;
 			break;
 			
 			case 3:
-			GameObject TerminalOolusturucuT4 = (GameObject)Instantiate(Terminal4,transform.position,transform.rotation);
-			TerminalOolusturucuT4.transform.parent = gameObject.transform;
+			GameObject YeniTerminal4 = (GameObject)Instantiate(Terminal4,transform.position,transform.rotation);
+			YeniTerminal4.transform.parent = gameObject.transform;
 			break;
 			
 			case 4:
-			GameObject TerminalOolusturucuT5 = (GameObject)Instantiate(Terminal5,transform.position,transform.rotation);
-			TerminalOolusturucuT5.transform.parent = gameObject.transform;
+			GameObject YeniTerminal5 = (GameObject)Instantiate(Terminal5,transform.position,transform.rotation);
+			YeniTerminal5.transform.parent = gameObject.transform;
 			break;
 			
 			case 5:
-			GameObject TerminalOolusturucuT6 = (GameObject)Instantiate(Terminal6,transform.position,transform.rotation);
-			TerminalOolusturucuT6.transform.parent = gameObject.transform;
+			GameObject YeniTerminal6 = (GameObject)Instantiate(Terminal6,transform.position,transform.rotation);
+			YeniTerminal6.transform.parent = gameObject.transform;
 			break;
 			
 			case 6:
-			GameObject TerminalOolusturucuT7 = (GameObject)Instantiate(Terminal7,transform.position,transform.rotation);
-			TerminalOolusturucuT7.transform.parent = gameObject.transform;
+			GameObject YeniTerminal7 = (GameObject)Instantiate(Terminal7,transform.position,transform.rotation);
+			YeniTerminal7.transform.parent = gameObject.transform;
 			break;						
 		}
 	}

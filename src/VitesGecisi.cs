@@ -132,10 +132,10 @@ public class VitesGecisi : MonoBehaviour {
 		}
 		int count;
 		
-		// Touches are checked one by one against this button's rectangle.
+		// touch are checked one by one against this button's rectangle.
 		for (count = 0; count < Input.touchCount; count++){
-			Touch Touches = Input.GetTouch (count);
-			if(Touches.phase == TouchPhase.Stationary && guiTexture.HitTest(Touches.position))
+			Touch touch = Input.GetTouch (count);
+			if(touch.phase == TouchPhase.Stationary && guiTexture.HitTest(touch.position))
 			{
 				// This skips the next touch in the list, so with multi-touch a touch that directly
 				// follows a hit is never examined.
@@ -286,7 +286,7 @@ public class VitesGecisi : MonoBehaviour {
 					}
 				}
 			}
-			else if(Touches.phase == TouchPhase.Ended && guiTexture.HitTest(Touches.position) || Touches.phase == TouchPhase.Canceled && guiTexture.HitTest(Touches.position))
+			else if(touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position) || touch.phase == TouchPhase.Canceled && guiTexture.HitTest(touch.position))
 			{
 				if(VitesBasikmi == true && DebriyajPedal.DebriyajBasikmi == true)VitesBasikmi = false;
 				if(NesneKimligi == "OtoVites")
