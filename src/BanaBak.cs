@@ -8,10 +8,6 @@ public class BanaBak : MonoBehaviour
 
 	public bool YokOlabilir;
 
-	public BanaBak()
-	{
-	}
-
 	/// <summary>
 	/// Markers marked as removable are dropped when location icons are turned off in the menu.
 	/// </summary>
@@ -28,9 +24,5 @@ public class BanaBak : MonoBehaviour
 		// Uses its own y as the target height, so the marker only turns about the vertical axis to
 		// face the bus.
 		transform.LookAt(new Vector3(Otobus.transform.position.x, transform.position.y, Otobus.transform.position.z));
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -44,8 +44,4 @@ public class DetaySilen : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

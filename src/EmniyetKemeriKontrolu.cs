@@ -15,10 +15,6 @@ public class EmniyetKemeriKontrolu : MonoBehaviour
 
 	public GameObject YolOlusturucu1;
 
-	public EmniyetKemeriKontrolu()
-	{
-	}
-
 	/// <summary>
 	/// The flag makes this run only once, even if the bus enters again during the wait.
 	/// </summary>
@@ -60,9 +56,5 @@ public class EmniyetKemeriKontrolu : MonoBehaviour
 			YolOlusturucu1.transform.position = OlusturucuKonumu;
 			AnaMenu.YapilanMesafe++;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

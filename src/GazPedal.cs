@@ -19,7 +19,7 @@ public class GazPedal : MonoBehaviour {
     public static bool GazBasikmi = true;
     // The finger that pressed the pedal; lifting it releases the pedal even off the graphic.
     int BasanParmak;
-    public new void Start() {
+    public void Start() {
         // Clears the static pressed flag at scene start. A value left over from an earlier scene
         // would otherwise count as a held pedal on the first frame.
         GazBasikmi = false;
@@ -58,7 +58,7 @@ public class GazPedal : MonoBehaviour {
             yield break;
         AnahtarModeli.audio.Stop();
     }
-    public new void Update() {
+    public void Update() {
         // Every gear string differs from "R" or from "N", so this block runs every frame. In "R"
         // the reverse block below runs after it and overwrites the needle and pitch.
         if (VitesGecisi.GecerliVites != "R" || VitesGecisi.GecerliVites != "N") {

@@ -12,10 +12,6 @@ public class GorunmeOlasiligi : MonoBehaviour
 
 	public bool Araba;
 
-	public GorunmeOlasiligi()
-	{
-	}
-
 	/// <summary>
 	/// Keeps this object with a chance of 1 in Olasilik, for example Olasilik 4 keeps it when the
 	/// roll is 0 out of 0..3. It is always removed when its category's detail is off. A single
@@ -68,9 +64,5 @@ public class GorunmeOlasiligi : MonoBehaviour
 				Destroy(gameObject);
 			}
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

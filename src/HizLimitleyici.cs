@@ -102,8 +102,4 @@ public class HizLimitleyici : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

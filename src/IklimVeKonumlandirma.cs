@@ -74,10 +74,6 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 
 	public UnityEngine.TextMesh DereceYazisi;
 
-	public IklimVeKonumlandirma()
-	{
-	}
-
 	/// <summary>
 	/// The sky and light colours are set first, and the weather objects and ground textures after
 	/// them. For any HavaDurumu other than the four known values, no sky is chosen and nothing is
@@ -439,9 +435,5 @@ public class IklimVeKonumlandirma : UnityEngine.MonoBehaviour
 		DaglarMateryali4.SetTexture("_MainTex", (UnityEngine.Texture)UnityEngine.Resources.Load("DagText4", typeof(UnityEngine.Texture)));
 		DaglarMateryali5.SetTexture("_MainTex", (UnityEngine.Texture)UnityEngine.Resources.Load("DagText5", typeof(UnityEngine.Texture)));
 		DaglarMateryali6.SetTexture("_MainTex", (UnityEngine.Texture)UnityEngine.Resources.Load("DagText6", typeof(UnityEngine.Texture)));
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -35,7 +35,7 @@ public class Isiklar : MonoBehaviour {
         NesneKimligi = "YOK";
         catchTime = 0.5f;
     }
-    public new void Start() {
+    public void Start() {
         FarlarAcikmi = false;
         KokpitIsigiAcikmi = false;
         KabinIsigiAcikmi = false;
@@ -50,7 +50,7 @@ public class Isiklar : MonoBehaviour {
         position.y = value;
         Dugme.transform.localPosition = position;
     }
-    public new void Update() {
+    public void Update() {
         // Clicks are taken only in the 3D view, only when touch is not locked, and only through an
         // enabled camera.
         if (is3d == true && !KameraKontrol.DokunmaKilidi && Kamera.enabled == true) {

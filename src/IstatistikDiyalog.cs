@@ -191,8 +191,4 @@ public class IstatistikDiyalog : UnityEngine.MonoBehaviour
 	public virtual void OnTriggerExit(UnityEngine.Collider Nesne)
 	{
 	}
-
-	public virtual void Main()
-	{
-	}
 }

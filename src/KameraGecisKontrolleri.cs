@@ -388,8 +388,4 @@ public class KameraGecisKontrolleri : MonoBehaviour
     this.PaletLPassenger.enabled = false;
     this.PaletTopView.enabled = false;
   }
-
-  public virtual void Main()
-  {
-  }
 }

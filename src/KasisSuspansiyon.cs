@@ -9,10 +9,6 @@ public class KasisSuspansiyon : MonoBehaviour
 
 	public AudioClip Suspansiyon;
 
-	public KasisSuspansiyon()
-	{
-	}
-
 	/// <summary>
 	/// The front-left wheel plays the suspension sound and then, 0.2 s later, the second clip. The
 	/// rear-left wheel plays only the suspension sound. Other colliders make no sound.
@@ -29,9 +25,5 @@ public class KasisSuspansiyon : MonoBehaviour
 		{
 			audio.PlayOneShot(Suspansiyon);
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

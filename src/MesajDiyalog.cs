@@ -213,8 +213,4 @@ public class MesajDiyalog : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -44,8 +44,4 @@ public class NesneOlusturucu : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -33,10 +33,6 @@ public class OtoyolParakKlonOlusturucu : MonoBehaviour
 
 	public int KlonTipi;
 
-	public OtoyolParakKlonOlusturucu()
-	{
-	}
-
 	/// <summary>
 	/// Roughly half the time the rotation is changed before the vehicle is spawned. Random.Range(0,
 	/// 2) gives 0 or 1.
@@ -146,9 +142,5 @@ public class OtoyolParakKlonOlusturucu : MonoBehaviour
 				break;
 			}
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

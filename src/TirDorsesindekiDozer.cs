@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class TirDorsesindekiDozer : MonoBehaviour
 {
-	public TirDorsesindekiDozer()
-	{
-	}
-
 	/// <summary>
 	/// Random.Range(0, 2) gives 0 or 1, so the dozer stays half the time.
 	/// </summary>
@@ -18,9 +14,5 @@ public class TirDorsesindekiDozer : MonoBehaviour
 		{
 			Destroy(gameObject);
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }
