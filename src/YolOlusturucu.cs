@@ -34,9 +34,8 @@ public class YolOlusturucu : MonoBehaviour
             TemasEttimi = true;
             // 1014.825 is the z-length of one segment. Example: a marker at z=0 moves to
             // z=1014.825, where the next segment is placed.
-            float YoluOlusturanKutucuk = YolOlusturucu1.transform.position.z + 1014.825f;
             Vector3 YoluOlusturanKutucukAxis = YolOlusturucu1.transform.position;
-            YoluOlusturanKutucukAxis.z = YoluOlusturanKutucuk;
+            YoluOlusturanKutucukAxis.z += 1014.825f;
             YolOlusturucu1.transform.position = YoluOlusturanKutucukAxis;
             AnaMenu.YapilanMesafe++;
             // When the chosen distance is reached, the final segment is placed instead of a random
@@ -76,9 +75,8 @@ public class YolOlusturucu : MonoBehaviour
 
     public virtual void YolOlustur()
     {
-        float YolumUzunlugu = -1.6f;
         Vector3 YolumUzunluguItegen = YolKapatimObjesi.transform.localPosition;
-        YolumUzunluguItegen.z = YolumUzunlugu;
+        YolumUzunluguItegen.z = -1.6f;
         YolKapatimObjesi.transform.localPosition = YolumUzunluguItegen;
         // The integer range gives 0..4, one value per segment type.
         int RastgeleSayi = (int) Mathf.Round(UnityEngine.Random.Range(0, 5));
