@@ -91,17 +91,17 @@ public class KameraGecisKontrolleri : MonoBehaviour
           KameraKontrol.DokunmaKilidi = true;
           // localEulerAngles returns a copy, so each axis is read, changed and written back.
           // Assigning to a component of the property directly would not change the transform.
-          Vector3 localEulerAngles1 = this.KameraKokpit.transform.localEulerAngles;
+          Vector3 aciX = this.KameraKokpit.transform.localEulerAngles;
           // The cockpit view is reset to a pitch of 16° with no yaw or roll and a 60° field of
           // view. Any turning done in that view is discarded.
-          localEulerAngles1.x = 16.00002f;
-          this.KameraKokpit.transform.localEulerAngles = localEulerAngles1;
-          Vector3 localEulerAngles3 = this.KameraKokpit.transform.localEulerAngles;
-          localEulerAngles3.y = 0.0f;
-          this.KameraKokpit.transform.localEulerAngles = localEulerAngles3;
-          Vector3 localEulerAngles5 = this.KameraKokpit.transform.localEulerAngles;
-          localEulerAngles5.z = 0.0f;
-          this.KameraKokpit.transform.localEulerAngles = localEulerAngles5;
+          aciX.x = 16.00002f;
+          this.KameraKokpit.transform.localEulerAngles = aciX;
+          Vector3 aciY = this.KameraKokpit.transform.localEulerAngles;
+          aciY.y = 0.0f;
+          this.KameraKokpit.transform.localEulerAngles = aciY;
+          Vector3 aciZ = this.KameraKokpit.transform.localEulerAngles;
+          aciZ.z = 0.0f;
+          this.KameraKokpit.transform.localEulerAngles = aciZ;
           this.KameraKokpit.fieldOfView = 60f;
         }
         ++index;
@@ -119,27 +119,27 @@ public class KameraGecisKontrolleri : MonoBehaviour
           this.KameraPaletiniGizle();
           this.KameraPerspektif.enabled = true;
           KameraKontrol.DokunmaKilidi = true;
-          Vector3 localEulerAngles1 = this.KameraPerspektif.transform.localEulerAngles;
-          localEulerAngles1.x = 0.0f;
-          this.KameraPerspektif.transform.localEulerAngles = localEulerAngles1;
-          Vector3 localEulerAngles3 = this.KameraPerspektif.transform.localEulerAngles;
-          localEulerAngles3.y = 0.0f;
-          this.KameraPerspektif.transform.localEulerAngles = localEulerAngles3;
-          Vector3 localEulerAngles5 = this.KameraPerspektif.transform.localEulerAngles;
-          localEulerAngles5.z = 0.0f;
-          this.KameraPerspektif.transform.localEulerAngles = localEulerAngles5;
+          Vector3 aciX = this.KameraPerspektif.transform.localEulerAngles;
+          aciX.x = 0.0f;
+          this.KameraPerspektif.transform.localEulerAngles = aciX;
+          Vector3 aciY = this.KameraPerspektif.transform.localEulerAngles;
+          aciY.y = 0.0f;
+          this.KameraPerspektif.transform.localEulerAngles = aciY;
+          Vector3 aciZ = this.KameraPerspektif.transform.localEulerAngles;
+          aciZ.z = 0.0f;
+          this.KameraPerspektif.transform.localEulerAngles = aciZ;
           this.KameraPerspektif.fieldOfView = 60f;
           // RotasyonKubu is reset to zero rotation only for the perspective, follow and top views.
           // The other views leave it as it was.
-          Vector3 localEulerAngles7 = this.RotasyonKubu.transform.localEulerAngles;
-          localEulerAngles7.x = 0.0f;
-          this.RotasyonKubu.transform.localEulerAngles = localEulerAngles7;
-          Vector3 localEulerAngles9 = this.RotasyonKubu.transform.localEulerAngles;
-          localEulerAngles9.y = 0.0f;
-          this.RotasyonKubu.transform.localEulerAngles = localEulerAngles9;
-          Vector3 localEulerAngles11 = this.RotasyonKubu.transform.localEulerAngles;
-          localEulerAngles11.z = 0.0f;
-          this.RotasyonKubu.transform.localEulerAngles = localEulerAngles11;
+          Vector3 kupAciX = this.RotasyonKubu.transform.localEulerAngles;
+          kupAciX.x = 0.0f;
+          this.RotasyonKubu.transform.localEulerAngles = kupAciX;
+          Vector3 kupAciY = this.RotasyonKubu.transform.localEulerAngles;
+          kupAciY.y = 0.0f;
+          this.RotasyonKubu.transform.localEulerAngles = kupAciY;
+          Vector3 kupAciZ = this.RotasyonKubu.transform.localEulerAngles;
+          kupAciZ.z = 0.0f;
+          this.RotasyonKubu.transform.localEulerAngles = kupAciZ;
           this.KameraKokpit.fieldOfView = 60f;
         }
         ++index;
@@ -157,16 +157,16 @@ public class KameraGecisKontrolleri : MonoBehaviour
           this.KameraPaletiniGizle();
           this.KameraLRear.enabled = true;
           KameraKontrol.DokunmaKilidi = true;
-          Vector3 localEulerAngles1 = this.KameraLRear.transform.localEulerAngles;
-          localEulerAngles1.x = 11.21539f;
-          this.KameraLRear.transform.localEulerAngles = localEulerAngles1;
-          Vector3 localEulerAngles3 = this.KameraLRear.transform.localEulerAngles;
-          localEulerAngles3.y = 168.8271f;
-          this.KameraLRear.transform.localEulerAngles = localEulerAngles3;
-          Vector3 localEulerAngles5 = this.KameraLRear.transform.localEulerAngles;
+          Vector3 aciX = this.KameraLRear.transform.localEulerAngles;
+          aciX.x = 11.21539f;
+          this.KameraLRear.transform.localEulerAngles = aciX;
+          Vector3 aciY = this.KameraLRear.transform.localEulerAngles;
+          aciY.y = 168.8271f;
+          this.KameraLRear.transform.localEulerAngles = aciY;
+          Vector3 aciZ = this.KameraLRear.transform.localEulerAngles;
           // A z of 357.8 is a roll of −2.2°, the mirror of the right-rear 2.2°.
-          localEulerAngles5.z = 357.8f;
-          this.KameraLRear.transform.localEulerAngles = localEulerAngles5;
+          aciZ.z = 357.8f;
+          this.KameraLRear.transform.localEulerAngles = aciZ;
           this.KameraLRear.fieldOfView = 60f;
           this.KameraKokpit.fieldOfView = 60f;
         }
@@ -189,17 +189,17 @@ public class KameraGecisKontrolleri : MonoBehaviour
             this.KameraPaletiniGizle();
             this.KameraRRear.enabled = true;
             KameraKontrol.DokunmaKilidi = true;
-            Vector3 localEulerAngles1 = this.KameraRRear.transform.localEulerAngles;
+            Vector3 aciX = this.KameraRRear.transform.localEulerAngles;
             // This mirrors the left-rear view: y 191.1729 = 360 − 168.8271, and z 2.200012 equals
             // −357.8 modulo 360. The two views are symmetric about straight back (180°).
-            localEulerAngles1.x = 11.21539f;
-            this.KameraRRear.transform.localEulerAngles = localEulerAngles1;
-            Vector3 localEulerAngles3 = this.KameraRRear.transform.localEulerAngles;
-            localEulerAngles3.y = 191.1729f;
-            this.KameraRRear.transform.localEulerAngles = localEulerAngles3;
-            Vector3 localEulerAngles5 = this.KameraRRear.transform.localEulerAngles;
-            localEulerAngles5.z = 2.200012f;
-            this.KameraRRear.transform.localEulerAngles = localEulerAngles5;
+            aciX.x = 11.21539f;
+            this.KameraRRear.transform.localEulerAngles = aciX;
+            Vector3 aciY = this.KameraRRear.transform.localEulerAngles;
+            aciY.y = 191.1729f;
+            this.KameraRRear.transform.localEulerAngles = aciY;
+            Vector3 aciZ = this.KameraRRear.transform.localEulerAngles;
+            aciZ.z = 2.200012f;
+            this.KameraRRear.transform.localEulerAngles = aciZ;
             this.KameraRRear.fieldOfView = 60f;
             this.KameraKokpit.fieldOfView = 60f;
           }
@@ -238,26 +238,26 @@ public class KameraGecisKontrolleri : MonoBehaviour
           this.KameraPaletiniGizle();
           this.KameraFollow.enabled = true;
           KameraKontrol.DokunmaKilidi = true;
-          Vector3 localEulerAngles1 = this.KameraFollow.transform.localEulerAngles;
+          Vector3 aciX = this.KameraFollow.transform.localEulerAngles;
           // The follow view is pitched 25° down with no yaw or roll.
-          localEulerAngles1.x = 25f;
-          this.KameraFollow.transform.localEulerAngles = localEulerAngles1;
-          Vector3 localEulerAngles3 = this.KameraFollow.transform.localEulerAngles;
-          localEulerAngles3.y = 0.0f;
-          this.KameraFollow.transform.localEulerAngles = localEulerAngles3;
-          Vector3 localEulerAngles5 = this.KameraFollow.transform.localEulerAngles;
-          localEulerAngles5.z = 0.0f;
-          this.KameraFollow.transform.localEulerAngles = localEulerAngles5;
+          aciX.x = 25f;
+          this.KameraFollow.transform.localEulerAngles = aciX;
+          Vector3 aciY = this.KameraFollow.transform.localEulerAngles;
+          aciY.y = 0.0f;
+          this.KameraFollow.transform.localEulerAngles = aciY;
+          Vector3 aciZ = this.KameraFollow.transform.localEulerAngles;
+          aciZ.z = 0.0f;
+          this.KameraFollow.transform.localEulerAngles = aciZ;
           this.KameraFollow.fieldOfView = 60f;
-          Vector3 localEulerAngles7 = this.RotasyonKubu.transform.localEulerAngles;
-          localEulerAngles7.x = 0.0f;
-          this.RotasyonKubu.transform.localEulerAngles = localEulerAngles7;
-          Vector3 localEulerAngles9 = this.RotasyonKubu.transform.localEulerAngles;
-          localEulerAngles9.y = 0.0f;
-          this.RotasyonKubu.transform.localEulerAngles = localEulerAngles9;
-          Vector3 localEulerAngles11 = this.RotasyonKubu.transform.localEulerAngles;
-          localEulerAngles11.z = 0.0f;
-          this.RotasyonKubu.transform.localEulerAngles = localEulerAngles11;
+          Vector3 kupAciX = this.RotasyonKubu.transform.localEulerAngles;
+          kupAciX.x = 0.0f;
+          this.RotasyonKubu.transform.localEulerAngles = kupAciX;
+          Vector3 kupAciY = this.RotasyonKubu.transform.localEulerAngles;
+          kupAciY.y = 0.0f;
+          this.RotasyonKubu.transform.localEulerAngles = kupAciY;
+          Vector3 kupAciZ = this.RotasyonKubu.transform.localEulerAngles;
+          kupAciZ.z = 0.0f;
+          this.RotasyonKubu.transform.localEulerAngles = kupAciZ;
           this.KameraKokpit.fieldOfView = 60f;
         }
         ++index;
@@ -275,15 +275,15 @@ public class KameraGecisKontrolleri : MonoBehaviour
           this.KameraPaletiniGizle();
           this.KameraRPassenger.enabled = true;
           KameraKontrol.DokunmaKilidi = true;
-          Vector3 localEulerAngles1 = this.KameraRPassenger.transform.localEulerAngles;
-          localEulerAngles1.x = 0.0f;
-          this.KameraRPassenger.transform.localEulerAngles = localEulerAngles1;
-          Vector3 localEulerAngles3 = this.KameraRPassenger.transform.localEulerAngles;
-          localEulerAngles3.y = 0.0f;
-          this.KameraRPassenger.transform.localEulerAngles = localEulerAngles3;
-          Vector3 localEulerAngles5 = this.KameraRPassenger.transform.localEulerAngles;
-          localEulerAngles5.z = 0.0f;
-          this.KameraRPassenger.transform.localEulerAngles = localEulerAngles5;
+          Vector3 aciX = this.KameraRPassenger.transform.localEulerAngles;
+          aciX.x = 0.0f;
+          this.KameraRPassenger.transform.localEulerAngles = aciX;
+          Vector3 aciY = this.KameraRPassenger.transform.localEulerAngles;
+          aciY.y = 0.0f;
+          this.KameraRPassenger.transform.localEulerAngles = aciY;
+          Vector3 aciZ = this.KameraRPassenger.transform.localEulerAngles;
+          aciZ.z = 0.0f;
+          this.KameraRPassenger.transform.localEulerAngles = aciZ;
           this.KameraRPassenger.fieldOfView = 60f;
           this.KameraKokpit.fieldOfView = 60f;
         }
@@ -302,15 +302,15 @@ public class KameraGecisKontrolleri : MonoBehaviour
           this.KameraPaletiniGizle();
           this.KameraLPassenger.enabled = true;
           KameraKontrol.DokunmaKilidi = true;
-          Vector3 localEulerAngles1 = this.KameraLPassenger.transform.localEulerAngles;
-          localEulerAngles1.x = 0.0f;
-          this.KameraLPassenger.transform.localEulerAngles = localEulerAngles1;
-          Vector3 localEulerAngles3 = this.KameraLPassenger.transform.localEulerAngles;
-          localEulerAngles3.y = 0.0f;
-          this.KameraLPassenger.transform.localEulerAngles = localEulerAngles3;
-          Vector3 localEulerAngles5 = this.KameraLPassenger.transform.localEulerAngles;
-          localEulerAngles5.z = 0.0f;
-          this.KameraLPassenger.transform.localEulerAngles = localEulerAngles5;
+          Vector3 aciX = this.KameraLPassenger.transform.localEulerAngles;
+          aciX.x = 0.0f;
+          this.KameraLPassenger.transform.localEulerAngles = aciX;
+          Vector3 aciY = this.KameraLPassenger.transform.localEulerAngles;
+          aciY.y = 0.0f;
+          this.KameraLPassenger.transform.localEulerAngles = aciY;
+          Vector3 aciZ = this.KameraLPassenger.transform.localEulerAngles;
+          aciZ.z = 0.0f;
+          this.KameraLPassenger.transform.localEulerAngles = aciZ;
           this.KameraLPassenger.fieldOfView = 60f;
           this.KameraKokpit.fieldOfView = 60f;
         }
@@ -329,26 +329,26 @@ public class KameraGecisKontrolleri : MonoBehaviour
           this.KameraPaletiniGizle();
           this.KameraTopView.enabled = true;
           KameraKontrol.DokunmaKilidi = true;
-          Vector3 localEulerAngles1 = this.KameraTopView.transform.localEulerAngles;
+          Vector3 aciX = this.KameraTopView.transform.localEulerAngles;
           // An x of 90 pitches the camera to look straight down.
-          localEulerAngles1.x = 90f;
-          this.KameraTopView.transform.localEulerAngles = localEulerAngles1;
-          Vector3 localEulerAngles3 = this.KameraTopView.transform.localEulerAngles;
-          localEulerAngles3.y = 0.0f;
-          this.KameraTopView.transform.localEulerAngles = localEulerAngles3;
-          Vector3 localEulerAngles5 = this.KameraTopView.transform.localEulerAngles;
-          localEulerAngles5.z = 0.0f;
-          this.KameraTopView.transform.localEulerAngles = localEulerAngles5;
+          aciX.x = 90f;
+          this.KameraTopView.transform.localEulerAngles = aciX;
+          Vector3 aciY = this.KameraTopView.transform.localEulerAngles;
+          aciY.y = 0.0f;
+          this.KameraTopView.transform.localEulerAngles = aciY;
+          Vector3 aciZ = this.KameraTopView.transform.localEulerAngles;
+          aciZ.z = 0.0f;
+          this.KameraTopView.transform.localEulerAngles = aciZ;
           this.KameraTopView.fieldOfView = 60f;
-          Vector3 localEulerAngles7 = this.RotasyonKubu.transform.localEulerAngles;
-          localEulerAngles7.x = 0.0f;
-          this.RotasyonKubu.transform.localEulerAngles = localEulerAngles7;
-          Vector3 localEulerAngles9 = this.RotasyonKubu.transform.localEulerAngles;
-          localEulerAngles9.y = 0.0f;
-          this.RotasyonKubu.transform.localEulerAngles = localEulerAngles9;
-          Vector3 localEulerAngles11 = this.RotasyonKubu.transform.localEulerAngles;
-          localEulerAngles11.z = 0.0f;
-          this.RotasyonKubu.transform.localEulerAngles = localEulerAngles11;
+          Vector3 kupAciX = this.RotasyonKubu.transform.localEulerAngles;
+          kupAciX.x = 0.0f;
+          this.RotasyonKubu.transform.localEulerAngles = kupAciX;
+          Vector3 kupAciY = this.RotasyonKubu.transform.localEulerAngles;
+          kupAciY.y = 0.0f;
+          this.RotasyonKubu.transform.localEulerAngles = kupAciY;
+          Vector3 kupAciZ = this.RotasyonKubu.transform.localEulerAngles;
+          kupAciZ.z = 0.0f;
+          this.RotasyonKubu.transform.localEulerAngles = kupAciZ;
           this.KameraKokpit.fieldOfView = 60f;
         }
         ++index;
